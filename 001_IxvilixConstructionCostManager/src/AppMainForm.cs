@@ -167,7 +167,7 @@ namespace Ixvilix.Construction.CostManager
 				message += "データベースのバージョンが新しくなっています。\n";
 				message += "このまま利用するとデータが壊れる可能性があるため、\n";
 				message += "アプリケーションを最新バージョンに更新してください。";
-				SfcMessageBox.Show(message, SfcMessageBoxStyle.Exclamation);
+				SfcMessageBox.Show(message, SfcMessageBoxStyle.Warning);
 				this.ShowUpdaterDialog();
 				// Application.Exit raises FormClosing with CloseReason.ApplicationExitCall, so
 				// Form_Closing skips the exit backup and does not save the window position. The
@@ -266,22 +266,21 @@ namespace Ixvilix.Construction.CostManager
 				// 最後に自動バックアップオプションを実行して、ダイアログを終了します
 				//---------------------------------------------------------
 				DialogResult result = DialogResult.None;
-				// A BackupMode not listed here leaves result as None, so no backup runs.
 				switch (AppSettings.ProFile.Database.BackupMode)
 				{
-					case DatabaseBackupMode.NotUse:
+					case DatabaseBackupMode.NonBackup:
 						result = DialogResult.Cancel;
 						break;
-					case DatabaseBackupMode.BackupForce:
+					case DatabaseBackupMode.AlwaysBackup:
 						result = DialogResult.OK;
 						break;
-					case DatabaseBackupMode.Confirm:
+					case DatabaseBackupMode.QueryBackup:
 						result = SfcMessageBox.Show(
 							"データベースのバックアップを実行しますか？",
 							SfcMessageBoxStyle.QuestionOKCancel);
 						break;
 				}
-				// Cancel from the Confirm prompt only skips the backup; closing still proceeds.
+				// Cancel from the QueryBackup prompt only skips the backup; closing still proceeds.
 				if (result == DialogResult.OK)
 				{
 					// バックアップ中メッセージを持つパネル(pnlBackupMessage)を

@@ -188,7 +188,7 @@ namespace Ixvilix.Construction.CostManager
             {
                 if (SfcDiagnostics.IsProcessDuplicate())
                 {
-                    SfcMessageBox.Show(@"このアプリケーションは既に起動されています。", SfcMessageBoxStyle.Exclamation);
+                    SfcMessageBox.Show(@"このアプリケーションは既に起動されています。", SfcMessageBoxStyle.Warning);
                     result = true;
                 }
             }
@@ -219,7 +219,7 @@ namespace Ixvilix.Construction.CostManager
                 else
                 {
                     message = @"このアプリケーションは最初の使用のためシステムの構築を行います。" + "\n" + "システムの構築には管理者権限が必要です。管理者権限で再起動しますか？";
-                    if (SfcMessageBox.Show(message, SfcMessageBoxStyle.OkCancel) == DialogResult.OK)
+                    if (SfcMessageBox.Show(message, SfcMessageBoxStyle.OKCancel) == DialogResult.OK)
                     {
                         // Any failure to restart with admin rights is reported, but this process
                         // exits either way.

@@ -313,7 +313,7 @@ namespace Ixvilix.Construction.CostManager
 
                 if (isEnabled == false)
                 {
-                    this.cboDatabaseBackupMode.Value = DatabaseBackupMode.None;
+                    this.cboDatabaseBackupMode.Value = DatabaseBackupMode.NonBackup;
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Ixvilix.Construction.CostManager.CsmDB;
 
 namespace Ixvilix.Construction.CostManager.CsmCommon
 {
@@ -310,7 +309,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
 			MstOrderer retValue = null;
 
 			// SearchOrdererDialog を表示
-			var dlg = new Ixvilix.Construction.CostManager.CsmWindows.Controls.SearchOrdererDialog(defaultSearchName);
+			var dlg = new Ixvilix.Construction.CostManager.CsmCommon.SearchOrdererDialog(defaultSearchName);
 			// ShowDialog blocks until the dialog closes. SearchResult is read afterwards and
 			// before Dispose, so the value returned is whatever the dialog held when it closed.
 			dlg.ShowDialog();

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Ixvilix.Construction.CostManager.CsmDB;
-using Ixvilix.Construction.CostManager.CsmWindows.Controls;
 using Ixvilix.Construction.Systems.Utility;
 
 namespace Ixvilix.Construction.CostManager.CsmCommon

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Ixvilix.Construction.CostManager.CsmDB;
 
 namespace Ixvilix.Construction.CostManager.CsmCommon
 {
@@ -299,7 +298,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
 			MstSupplier retValue = null;
 
 			// SearchSupplierDialog を表示
-			var dlg = new Ixvilix.Construction.CostManager.CsmWindows.Controls.SearchSupplierDialog(defaultSearchName);
+			var dlg = new Ixvilix.Construction.CostManager.CsmCommon.SearchSupplierDialog(defaultSearchName);
 			// ShowDialog blocks until the dialog closes. SearchResult is read afterwards and
 			// before Dispose, so the value returned is whatever the dialog held when it closed.
 			dlg.ShowDialog();

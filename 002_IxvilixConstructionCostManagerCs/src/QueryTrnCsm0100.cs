@@ -4,7 +4,6 @@ using System.Linq;
 
 using Ixvilix.Construction.Systems.Utility;
 using Ixvilix.Construction.Windows.Controls;
-using Ixvilix.Construction.CostManager.CsmCommon.Controls;
 
 namespace Ixvilix.Construction.CostManager.CsmCommon
 {

@@ -28,21 +28,21 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         /// </summary>
         private void InitializeComponent()
         {
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem1 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem2 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem3 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem1 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem2 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem3 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchSupplierDialog));
-            this.btnOK = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.btnCancel = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.selriniaPanel1 = new Ixvilix.Construction.Windows.Controls.SelriniaPanel();
-            this.txtSupplierKana = new Ixvilix.Construction.Windows.Controls.SelriniaTextBox();
-            this.txtSupplierName = new Ixvilix.Construction.Windows.Controls.SelriniaTextBox();
-            this.selriniaLabel2 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.selriniaLabel1 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.rdoSortType = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup();
-            this.selriniaLabel3 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.btnSearch = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.sheMasterList = new Ixvilix.Construction.Windows.Controls.SelriniaSheet();
+            this.btnOK = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.btnCancel = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.selriniaPanel1 = new Ixvilix.Construction.Windows.Controls.SfcPanel();
+            this.txtSupplierKana = new Ixvilix.Construction.Windows.Controls.SfcTextBox();
+            this.txtSupplierName = new Ixvilix.Construction.Windows.Controls.SfcTextBox();
+            this.selriniaLabel2 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.selriniaLabel1 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.rdoSortType = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup();
+            this.selriniaLabel3 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.btnSearch = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.sheMasterList = new Ixvilix.Construction.Windows.Controls.SfcSheet();
             this.selriniaPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtSupplierKana)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSupplierName)).BeginInit();
@@ -235,16 +235,16 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
 
         #endregion
 
-        private Ixvilix.Construction.Windows.Controls.SelriniaButton btnOK;
-        private Ixvilix.Construction.Windows.Controls.SelriniaButton btnCancel;
-        private Ixvilix.Construction.Windows.Controls.SelriniaPanel selriniaPanel1;
-        private Ixvilix.Construction.Windows.Controls.SelriniaButton btnSearch;
-        private Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup rdoSortType;
-        private Ixvilix.Construction.Windows.Controls.SelriniaSheet sheMasterList;
-        private Ixvilix.Construction.Windows.Controls.SelriniaTextBox txtSupplierName;
-        private Ixvilix.Construction.Windows.Controls.SelriniaLabel selriniaLabel1;
-        private Ixvilix.Construction.Windows.Controls.SelriniaLabel selriniaLabel3;
-        private Ixvilix.Construction.Windows.Controls.SelriniaTextBox txtSupplierKana;
-        private Ixvilix.Construction.Windows.Controls.SelriniaLabel selriniaLabel2;
+        private Ixvilix.Construction.Windows.Controls.SfcButton btnOK;
+        private Ixvilix.Construction.Windows.Controls.SfcButton btnCancel;
+        private Ixvilix.Construction.Windows.Controls.SfcPanel selriniaPanel1;
+        private Ixvilix.Construction.Windows.Controls.SfcButton btnSearch;
+        private Ixvilix.Construction.Windows.Controls.SfcRadioGroup rdoSortType;
+        private Ixvilix.Construction.Windows.Controls.SfcSheet sheMasterList;
+        private Ixvilix.Construction.Windows.Controls.SfcTextBox txtSupplierName;
+        private Ixvilix.Construction.Windows.Controls.SfcLabel selriniaLabel1;
+        private Ixvilix.Construction.Windows.Controls.SfcLabel selriniaLabel3;
+        private Ixvilix.Construction.Windows.Controls.SfcTextBox txtSupplierKana;
+        private Ixvilix.Construction.Windows.Controls.SfcLabel selriniaLabel2;
     }
 }

@@ -11,7 +11,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
     /// <summary>
     /// 検索ダイアログ
     /// </summary>
-    public partial class SearchSupplierDialog : SelriniaForm
+    public partial class SearchSupplierDialog : SfcForm
     {
         private List<MstSupplier> _masterList;
 
@@ -66,7 +66,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
                 sheMasterList.ActiveMRowIndex = 0;
             }
             // OK must not be usable with no rows, since Form_Closing reads the active row.
-            btnOK.Enabled = SelriniaConvert.ToBoolean(sheMasterList.MRows.Count);
+            btnOK.Enabled = SfcConvert.ToBoolean(sheMasterList.MRows.Count);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
                 // The record is loaded again through this context so that SubmitChanges writes the
                 // new UsedDate. This affects the order shown by sort type 3.
                 var master = QueryMstSupplier.Single(SearchResult.SupplierID, db);
-                master.UsedDate = Ixvilix.Construction.Systems.Utility.SelriniaDateTime.NowWithoutMillisecond;
+                master.UsedDate = Ixvilix.Construction.Systems.Utility.SfcDateTime.NowWithoutMillisecond;
                 db.SubmitChanges();
                 db.Dispose();
             }
@@ -121,7 +121,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         {
             // Enter confirms the selection only while the list has focus.
             this.AcceptButton = btnOK;
-            this.ProcessReturnKey = ProcessReturnKeyItem.No;
+            this.ProcessReturnKey = ProcessReturnKeyItem.Accept;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         private void sheMasterList_Leave(object sender, EventArgs e)
         {
             this.AcceptButton = null;
-            this.ProcessReturnKey = ProcessReturnKeyItem.Yes;
+            this.ProcessReturnKey = ProcessReturnKeyItem.Ignore;
         }
 
         /// <summary>

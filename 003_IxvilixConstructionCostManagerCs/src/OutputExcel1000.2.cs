@@ -37,20 +37,20 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 			// 月度別実行額の経費別集計を取得
 			List<ViwCsm1100SubExpenseMonthly> csm1100SubExpenseMonthlyList
-				= QueryViwCsm1100SubExpenseMonthly.ToReport1010(QueryViwCsm1100SubExpenseMonthly.SortType.FileID
+				= QueryViwCsm1100SubExpenseMonthly.ToReport1010(QueryViwCsm1100SubExpenseMonthly.SortType.File
 					, fileIDList, lastMonth1100, dbConnection);
 
 			// 経費項目リストを取得
 			List<LstSubExpense> lstSubExpenseList
-				= QueryLstSubExpense.ToList(QueryLstSubExpense.SortType.ExpenseID, dbConnection);
+				= QueryLstSubExpense.ToList(QueryLstSubExpense.SortType.Expense, dbConnection);
 
 			// 施工中の工事台帳一覧
-			List<TrnCsmFile> progressList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Progress).ToList();
+			List<TrnCsmFile> progressList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Begining).ToList();
 			// 施工中の件数
 			int progressCount = progressList.Count;
 
 			// 完工の工事台帳一覧
-			List<TrnCsmFile> completionList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Completion).ToList();
+			List<TrnCsmFile> completionList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Completed).ToList();
 			// 完工の件数
 			int completionCount = completionList.Count;
 
@@ -86,16 +86,16 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// 出力制御
 
 			// 工期別経費指標の経費項目があるか？
-			bool useExpense2 = lstSubExpenseList.Any(row => row.ExpenseID == (int)MsgCsm.CsmExpense.PeriodExpense);
+			bool useExpense2 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.TemporaryCost);
 
 			// 期中他経費の経費項目があるか？
-			bool useExpense3 = lstSubExpenseList.Any(row => row.ExpenseID == (int)MsgCsm.CsmExpense.MidwayExpense);
+			bool useExpense3 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.ManagementCost);
 
 			// 都度経費指標の経費項目があるか？
-			bool useExpense4 = lstSubExpenseList.Any(row => row.ExpenseID == (int)MsgCsm.CsmExpense.PerUseExpense);
+			bool useExpense4 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.GeneralCost);
 
 			// リース経費の経費項目があるか？
-			bool useExpense5 = lstSubExpenseList.Any(row => row.ExpenseID == (int)MsgCsm.CsmExpense.LeaseExpense);
+			bool useExpense5 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.OtherCost);
 
 			// 非表示にする経費項目数
 			int hideCount = 0;
@@ -119,23 +119,23 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 			// Direct/indirect expenses are always output in their own columns, so they must not
 			// also appear among the optional category titles.
-			expenseID.Remove((int)MsgCsm.CsmExpense.ProjectDirectIndirect);
+			expenseID.Remove((int)ExpenseItem.ConstructionCost);
 
 			if (!useExpense2)
 			{
-				expenseID.Remove((int)MsgCsm.CsmExpense.PeriodExpense);
+				expenseID.Remove((int)ExpenseItem.TemporaryCost);
 			}
 			if (!useExpense3)
 			{
-				expenseID.Remove((int)MsgCsm.CsmExpense.MidwayExpense);
+				expenseID.Remove((int)ExpenseItem.ManagementCost);
 			}
 			if (!useExpense4)
 			{
-				expenseID.Remove((int)MsgCsm.CsmExpense.PerUseExpense);
+				expenseID.Remove((int)ExpenseItem.GeneralCost);
 			}
 			if (!useExpense5)
 			{
-				expenseID.Remove((int)MsgCsm.CsmExpense.LeaseExpense);
+				expenseID.Remove((int)ExpenseItem.OtherCost);
 			}
 
 			// 表示に必要な列番号を準備しておく
@@ -144,19 +144,19 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// is used with +1 below because the direct-expense total column comes first.
 			for (int ii = 0; ii < expenseID.Count; ii++)
 			{
-				if (expenseID[ii] == (int)MsgCsm.CsmExpense.PeriodExpense)
+				if (expenseID[ii] == (int)ExpenseItem.TemporaryCost)
 				{
 					dgColNo2 = ii;
 				}
-				if (expenseID[ii] == (int)MsgCsm.CsmExpense.MidwayExpense)
+				if (expenseID[ii] == (int)ExpenseItem.ManagementCost)
 				{
 					dgColNo3 = ii;
 				}
-				if (expenseID[ii] == (int)MsgCsm.CsmExpense.PerUseExpense)
+				if (expenseID[ii] == (int)ExpenseItem.GeneralCost)
 				{
 					dgColNo4 = ii;
 				}
-				if (expenseID[ii] == (int)MsgCsm.CsmExpense.LeaseExpense)
+				if (expenseID[ii] == (int)ExpenseItem.OtherCost)
 				{
 					dgColNo5 = ii;
 				}
@@ -176,13 +176,13 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			}
 
 			// 使用経費を除いた直接経費内訳の取得
-			List<LstSubExpense> subExpenseList = lstSubExpenseList.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.ProjectDirectIndirect
-					&& row.UseBudget == (int)ConstValue.UseBudgetItem.Use).ToList();
+			List<LstSubExpense> subExpenseList = lstSubExpenseList.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
+					&& row.UseBudget == 1).ToList();
 			int eid1Count = subExpenseList.Count;
 
 			// 直接経費の他経費として集計する項目が設定されているか？
-			int eid1OtherSum = (lstSubExpenseList.Any((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.ProjectDirectIndirect
-				&& row.UseBudget != (int)ConstValue.UseBudgetItem.Use)) ? 1 : 0;
+			int eid1OtherSum = (lstSubExpenseList.Any((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
+				&& row.UseBudget != 1)) ? 1 : 0;
 
 			// 直接経費の経費枠が足りないか？
 			if ((eid1Count + eid1OtherSum) < 4)
@@ -347,8 +347,8 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// status other than these two leaves count at 0, so nothing is written for it.
 			if (status == null)
 			{
-				csmStatus.Add((int)CsmStatusItem.Completion);
-				csmStatus.Add((int)CsmStatusItem.Progress);
+				csmStatus.Add((int)CsmStatusItem.Completed);
+				csmStatus.Add((int)CsmStatusItem.Begining);
 			}
 			else
 			{
@@ -365,10 +365,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 				switch (iStatus)
 				{
 					// 完工
-					case (int)CsmStatusItem.Completion: resultWorksList = completionList; count = completionCount; break;
+					case (int)CsmStatusItem.Completed: resultWorksList = completionList; count = completionCount; break;
 
 					// 施工中
-					case (int)CsmStatusItem.Progress: resultWorksList = progressList; count = progressCount; break;
+					case (int)CsmStatusItem.Begining: resultWorksList = progressList; count = progressCount; break;
 				}
 
 				// With no projects, the data area is not assigned at all. Its rows were already
@@ -432,7 +432,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						varList[progressIndex * 2, 6] = Calculation.CalcBudgetProgress(enitBudget.BudgetAmount, bac);
 
 						// 完工の場合のみ
-						if (cw.Status == (int)CsmStatusItem.Completion)
+						if (cw.Status == (int)CsmStatusItem.Completed)
 						{
 							// 実績値
 							Calculation.Budget resultedBudget = new Calculation.Budget()
@@ -467,7 +467,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 								foreach (LstSubExpense subExpense in subExpenseList)
 								{
 									List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpenseList
-										= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.ProjectDirectIndirect
+										= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
 											&& row.SubExpenseID == subExpense.SubExpenseID).ToList();
 
 									varList[progressIndex * 2, dataRow + iniCol] = SfcMath.GetSummary(csmFileMotlySubExpenseList.Select(row => row.SumAmount));
@@ -484,7 +484,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 								// 直接経費のIDのみに絞り込む
 								List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpenseList
-									= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.ProjectDirectIndirect
+									= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
 										&& !noUseExpenseIDList.Contains(row.SubExpenseID ?? -1)).ToList();
 
 								// The "other" column sits right after the named sub-expenses. The
@@ -494,7 +494,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 							// 直接
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense1List
-								= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.ProjectDirectIndirect).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost).ToList();
 
 							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum] = SfcMath.GetSummary(csmFileMotlySubExpense1List.Select(row => row.SumAmount));
 						}
@@ -505,7 +505,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						{
 							// 経費リストより工期別経費指標のみ抜粋
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense2List
-								= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.PeriodExpense).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.TemporaryCost).ToList();
 
 							// 集計
 							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo2 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense2List.Select(row => row.SumAmount));
@@ -515,7 +515,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						if (useExpense3)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense3List
-								= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.MidwayExpense).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ManagementCost).ToList();
 
 							// 集計
 							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo3 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense3List.Select(row => row.SumAmount));
@@ -525,7 +525,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						if (useExpense4)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense4List
-								= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.PerUseExpense).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.GeneralCost).ToList();
 
 							// 集計
 							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo4 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense4List.Select(row => row.SumAmount));
@@ -535,7 +535,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						if (useExpense5)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense5List
-								= csm1100List.Where((row) => row.ExpenseID == (int)MsgCsm.CsmExpense.LeaseExpense).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.OtherCost).ToList();
 
 							// 集計
 							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo5 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense5List.Select(row => row.SumAmount));
@@ -554,8 +554,8 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 					// 一覧出力
 					switch (iStatus)
 					{
-						case (int)CsmStatusItem.Completion: sheet1000["DataArea00"].ArrayObject = varList; break;
-						case (int)CsmStatusItem.Progress: sheet1000["DataArea01"].ArrayObject = varList; break;
+						case (int)CsmStatusItem.Completed: sheet1000["DataArea00"].ArrayObject = varList; break;
+						case (int)CsmStatusItem.Begining: sheet1000["DataArea01"].ArrayObject = varList; break;
 					}
 				}
 			}

@@ -20,7 +20,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             DateTime now = DateTime.Now;
 
             AppDataContext dc = new AppDataContext();
-            TrnCsmFile file = QueryTrnCsmFile.SingleOrNew(fileID: fileID, dc: dc);
+            TrnCsmFile file = QueryTrnCsmFile.SingleOrNew(fileID: fileID, dataContext: dc);
 
             //データを検索
             List<TrnCsm1100> rows = QueryTrnCsm1100.ToList(sortType: sortType,
@@ -29,7 +29,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                                                            toDate: toDate,
                                                            supplierID: supplierID,
                                                            summary: summary,
-                                                           dc: dc);
+                                                           dataContext: dc);
             // The row count drives both the row adjustment and the array size, so they stay equal.
             int rowsCount = rows.Count;
 
@@ -44,10 +44,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // Any other setting value leaves the template's own date format in place.
             switch (dateFormatType)
             {
-                case (int)Definition.PrintDateFormatType.Seireki:
+                case (int)PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"/\"mm\"/\"dd;@";
                     break;
-                case (int)Definition.PrintDateFormatType.Wareki:
+                case (int)PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ge\".\"mm\".\"dd;@";
                     break;
             }
@@ -95,10 +95,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (dateFormatType)
                     {
-                        case (int)Definition.PrintDateFormatType.Seireki:
+                        case (int)PrintDateFormatType.Gregoriano:
                             ReportDate += SfcConvert.ToString(fromDate.Value, "yyyy年MM月dd日" + " ～ ");
                             break;
-                        case (int)Definition.PrintDateFormatType.Wareki:
+                        case (int)PrintDateFormatType.Japanese:
                             ReportDate += SfcConvert.ToString(fromDate.Value, "ggy年MM月dd日" + " ～ ", SfcCultureInfo.CultureJP);
                             break;
                     }
@@ -114,11 +114,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (dateFormatType)
                     {
-                        case (int)Definition.PrintDateFormatType.Seireki:
+                        case (int)PrintDateFormatType.Gregoriano:
                             ReportDate += SfcConvert.ToString(toDate.Value, "yyyy年MM月dd日");
                             break;
 
-                        case (int)Definition.PrintDateFormatType.Wareki:
+                        case (int)PrintDateFormatType.Japanese:
                             ReportDate += SfcConvert.ToString(toDate.Value, "ggy年MM月dd日", SfcCultureInfo.CultureJP);
                             break;
                     }
@@ -138,7 +138,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             sheet["ReportDate"].Value = ReportDate;
 
             //照合条件
-            sheet["SupplierName"].Value = "仕入先：" + QueryMstSupplier.SingleOrNew(supplierID: supplierID, dc: dc).SupplierName;
+            sheet["SupplierName"].Value = "仕入先：" + QueryMstSupplier.SingleOrNew(supplierID: supplierID, dataContext: dc).SupplierName;
 
             //出力日
             sheet["OutputDate"].Value = now;
@@ -221,10 +221,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             int dateFormatType = AppSettings.GetSysSettingsValue<Int32>("Print", "PrintDateFormatType");
             switch (dateFormatType)
             {
-                case (int)Definition.PrintDateFormatType.Seireki:
+                case (int)PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"年 \"mm\"月 \"dd\"日\";@";
                     break;
-                case (int)Definition.PrintDateFormatType.Wareki:
+                case (int)PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ggge\"年 \"mm\"月 \"dd\"日\";@";
                     break;
             }
@@ -275,12 +275,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             const int TOTALCOUNT = 24;
 
             AppDataContext dc = new AppDataContext();
-            ViwCsmFile file = QueryViwCsmFile.Single(fileID: fileID, dc: dc);
-            List<TrnCsm0100> rows = QueryTrnCsm0100.ToList(sortType: QueryTrnCsm0100.SortType.PlanningMonth, fileID: fileID, dc: dc);
-            List<ViwCsm1100SumMonthly> rows2 = QueryViwCsm1100SumMonthly.ToList(sortType: QueryViwCsm1100SumMonthly.SortType.SummaryDate,
+            ViwCsmFile file = QueryViwCsmFile.Single(fileID: fileID, dataContext: dc);
+            List<TrnCsm0100> rows = QueryTrnCsm0100.ToList(sortType: QueryTrnCsm0100.SortType.Month, fileID: fileID, dataContext: dc);
+            List<ViwCsm1100SumMonthly> rows2 = QueryViwCsm1100SumMonthly.ToList(sortType: QueryViwCsm1100SumMonthly.SortType.File,
                                                                                 fileIDs: new List<int> { fileID ?? -1 },
-                                                                                toDate: lastMonth1100,
-                                                                                dc: dc);
+                                                                                targetLastMonth: lastMonth1100,
+                                                                                dataContext: dc);
 
             int rowCount = rows.Count;  //1120データ件数
             int cutrowCount = rowCount;
@@ -297,10 +297,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             int dateFormatType = AppSettings.GetSysSettingsValue<Int32>("Print", "PrintDateFormatType");
             switch (dateFormatType)
             {
-                case (int)Definition.PrintDateFormatType.Seireki:
+                case (int)PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"/\"mm";
                     break;
-                case (int)Definition.PrintDateFormatType.Wareki:
+                case (int)PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ge\".\"mm";
                     break;
             }
@@ -337,10 +337,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 switch (dateFormatType)
                 {
-                    case (int)Definition.PrintDateFormatType.Seireki:
+                    case (int)PrintDateFormatType.Gregoriano:
                         ReportTarget += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case (int)Definition.PrintDateFormatType.Wareki:
+                    case (int)PrintDateFormatType.Japanese:
                         ReportTarget += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                 }
@@ -392,7 +392,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 decimal? sumAmount;
 
                 // Each row's month comes from the construction start date plus the row index, not
-                // from row.PlanningMonth. The printed months are therefore consecutive even if
+                // from row.FiscalMonth. The printed months are therefore consecutive even if
                 // plan rows skip a month.
                 targetMonth = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, rowCount2);
 
@@ -400,7 +400,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 // with 30 plan rows and a cap of 24, row 24 carries plan months 24 to 30.
                 if (rowCount2 == cutrowCount - 1)
                 {
-                    budgetAmount = rows.Where(row2 => row2.PlanningMonth >= targetMonth).Select(row2 => row2.BudgetAmount).GetSummary();
+                    budgetAmount = rows.Where(row2 => SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, row2.FiscalMonth - 1) >= targetMonth).Select(row2 => row2.BudgetAmount).GetSummary();
                 }
                 else
                 {
@@ -409,7 +409,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
                 if (rowCount2 == cutrowCount - 1)
                 {
-                    payingInAmount = rows.Where(row2 => row2.PlanningMonth >= targetMonth).Select(row2 => row2.PayinginAmount).GetSummary();
+                    payingInAmount = rows.Where(row2 => SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, row2.FiscalMonth - 1) >= targetMonth).Select(row2 => row2.PayinginAmount).GetSummary();
                 }
                 else
                 {
@@ -426,15 +426,15 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
                 else if (rowCount2 == 0)  //開始月
                 {
-                    sumAmount = rows2.Where(row2 => row2.SummaryDate <= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
+                    sumAmount = rows2.Where(row2 => row2.SummaryMonth <= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
                 }
                 else if (rowCount2 == cutrowCount - 1)    //終了月
                 {
-                    sumAmount = rows2.Where(row2 => row2.SummaryDate >= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
+                    sumAmount = rows2.Where(row2 => row2.SummaryMonth >= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
                 }
                 else
                 {
-                    sumAmount = rows2.Where(row2 => row2.SummaryDate == targetMonth).Select(row2 => row2.SumAmount).GetSummary();
+                    sumAmount = rows2.Where(row2 => row2.SummaryMonth == targetMonth).Select(row2 => row2.SumAmount).GetSummary();
                 }
 
                 colCount = 0;

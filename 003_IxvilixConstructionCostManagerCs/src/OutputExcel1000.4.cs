@@ -4,7 +4,7 @@ using System.Linq;
 using Ixvilix.Construction.Systems.IO;
 using Ixvilix.Construction.Systems.Utility;
 using Ixvilix.Construction.CostManager.CsmCommon;
-using Ixvilix.Construction.CostManager.CsmCommon.Calculation;
+using static Ixvilix.Construction.CostManager.CsmCommon.Calculation;
 using System.Windows.Forms;
 using Ixvilix.Construction.Systems.DB;
 using System.Data.Linq;
@@ -30,16 +30,16 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             AppDataContext db = new AppDataContext();
             ViwCsmFile file = QueryViwCsmFile.Single(fileID, db);
             // 工期内の月別支出項目を取得
-            List<TrnCsm0200> trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.BudgetExpenseSeq, fileID, db);
+            List<TrnCsm0200> trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, fileID, db);
             // 予算書-月別を取得
-            List<TrnCsm0100> trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Seq, fileID, db);
+            List<TrnCsm0100> trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID, db);
             // 月別工事精算累計
             List<ViwCsm1100SumMonthly> viwCsm1100SumMonthlyList
-                = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.Unit, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
+                = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.File, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
 
             // 月別工事精算累計 （タイア版データ）
             List<ViwCsm1100SubExpenseMonthly> viwCsm1100SubExpenseMonthlyEList
-                = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.Unit, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
+                = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
 
             // 予算書での利用有無を確定させる
             List<LstSubExpense> subExpenses = Calculation.GetUseSubExpenseList(trnCsm0200List);

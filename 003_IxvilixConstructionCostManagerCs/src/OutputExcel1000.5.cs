@@ -30,13 +30,13 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             var viwCsmFile = QueryViwCsmFile.Single(fileID, db);
 
-            var trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.IdOrder, fileID, db);
-            var trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.IdOrder, fileID, db);
-            var trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.IdOrder, fileID, db);
+            var trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID, db);
+            var trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, fileID, db);
+            var trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.Month, fileID, db);
 
             // A null fileID is passed as -1 to these list queries.
-            var viwCsm1100SumMonthlyList = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.IdAsc, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
-            var viwCsm1100SubExpenseMonthlyList = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.IdDesc, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
+            var viwCsm1100SumMonthlyList = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.File, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
+            var viwCsm1100SubExpenseMonthlyList = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File, new List<int>() { fileID ?? -1 }, lastMonth1100, db);
 
             var lstSubExpenseList = Calculation.GetUseSubExpenseList(trnCsm0200List);
 
@@ -265,12 +265,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
                 else
                 {
-                    // Each month's cumulative figures include only rows whose TargetMonth is
+                    // Each month's cumulative figures include only rows whose month is
                     // strictly earlier than that month's start date. For the first month this is
                     // normally empty, so the cell holds whatever GetSummary returns for no rows.
-                    budgetSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsNotLast = delegate (TrnCsm0100 row) { return row.TargetMonth < targetMonth; }).Select(row => row.BudgetAmount));     // 予算
-                    payinigninSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsLast = delegate (TrnCsm0100 row) { return row.TargetMonth < targetMonth; }).Select(row => row.PayinginAmount)); // 支払い
-                    resultSummary2 = SfcMath.GetSummary(viwCsm1100SumMonthlyList.Where(delegate (ViwCsm1100SumMonthly row) { return row.TargetMonth < targetMonth; }).Select(row => row.SumAmount));        // 実績
+                    budgetSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsNotLast = delegate (TrnCsm0100 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth; }).Select(row => row.BudgetAmount));     // 予算
+                    payinigninSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsLast = delegate (TrnCsm0100 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth; }).Select(row => row.PayinginAmount)); // 支払い
+                    resultSummary2 = SfcMath.GetSummary(viwCsm1100SumMonthlyList.Where(delegate (ViwCsm1100SumMonthly row) { return row.SummaryMonth < targetMonth; }).Select(row => row.SumAmount));        // 実績
                 }
 
                 // 各月の予算を格納
@@ -349,8 +349,8 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                         }
                         else
                         {
-                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsNotLast = delegate (TrnCsm0210 row) { return row.TargetMonth < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
-                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsNotLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.TargetMonth < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
+                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsNotLast = delegate (TrnCsm0210 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
+                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsNotLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.SummaryMonth < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
                         }
 
                         // Stack rows are shifted one column right because column 0 holds the

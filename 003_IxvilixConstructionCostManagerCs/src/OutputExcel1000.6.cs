@@ -24,17 +24,17 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             ViwCsmFile rowFile = QueryViwCsmFile.Single(fileID, objCon);
 
             // ■予算明細
-            List<TrnCsm0100> list0100 = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.ByID, fileID, objCon);
+            List<TrnCsm0100> list0100 = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID, objCon);
 
             // ■科目
-            List<TrnCsm0200> list0200 = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.ByID, fileID, objCon);
+            List<TrnCsm0200> list0200 = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, fileID, objCon);
 
             // ■補助科目
-            List<TrnCsm0210> list0210 = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.ByID, fileID, objCon);
+            List<TrnCsm0210> list0210 = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.Month, fileID, objCon);
 
             // ■補助科目月次
             List<ViwCsm1100SubExpenseMonthly> listMonthly =
-                QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.ByMonthly,
+                QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File,
                                                         new List<int> { fileID != null ? (int)fileID : -1 },
                                                         lastMonth1100, objCon);
 

@@ -33,12 +33,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             ViwCsmFile file = QueryViwCsmFile.Single(fileID, dataContext);
             // One TrnCsm0100 row per construction month, so its count sets the number of months
             // shown.
-            List<TrnCsm0100> cm0100s = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.ExpenseID, fileID, dataContext);
+            List<TrnCsm0100> cm0100s = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID, dataContext);
             // A null fileID becomes -1 so the filter list never holds null.
             List<ViwCsm1100SumMonthly> viwSumMonthlys = QueryViwCsm1100SumMonthly.ToList(
-                QueryViwCsm1100SumMonthly.SortType.ExpenseID, new List<Int32>() { fileID ?? -1 }, lastMonth1100, dataContext);
+                QueryViwCsm1100SumMonthly.SortType.File, new List<Int32>() { fileID ?? -1 }, lastMonth1100, dataContext);
             List<ViwCsm1100SubExpenseSupplierMonthly> viwSums = QueryViwCsm1100SubExpenseSupplierMonthly.ToList(
-                QueryViwCsm1100SubExpenseSupplierMonthly.SortType.ExpenseID, new List<Int32>() { fileID ?? -1 }, lastMonth1100, dataContext);
+                QueryViwCsm1100SubExpenseSupplierMonthly.SortType.File, new List<Int32>() { fileID ?? -1 }, lastMonth1100, dataContext);
             // Supplier-level groups; each becomes one sheet row. Group order follows the ExpenseID
             // sort of the query.
             var groupBySupp = viwSums
@@ -86,7 +86,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             }
 
             String sheetName = "科目明細書";     // 初期指定
-            SelriniaExcelSheet sheet = null;
+            SfcExcelSheet sheet = null;
             // Projects of up to 12 months fit on A4 landscape; longer ones keep the template's own
             // page setup.
             if (totalMonthCount > 12)
@@ -97,7 +97,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 // A4横に印刷する
                 sheet = this.CreateOutputSheetByTemplate(_excel, sheetName, "ETF_1160");
-                sheet.SetPaperSize(SelriniaExcelSheet.SheetPaperSize.A4Landscape);
+                sheet.SetPaperSize(SfcExcelSheet.SheetPaperSize.Landscape);
                 // 左右余白を５ミリ少なく
                 sheet.SetMargin(1.5, null, 1.0, 1.0);
             }
@@ -157,10 +157,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 switch (formatType)
                 {
                     case 1:
-                        targetMonthText += SelriniaConvert.ToString(lastMonth1100.Value, @"yyyy年MM月");
+                        targetMonthText += SfcConvert.ToString(lastMonth1100.Value, @"yyyy年MM月");
                         break;
                     case 2:
-                        targetMonthText += SelriniaConvert.ToString(lastMonth1100.Value, @"ggy年MM月", SelriniaCultureInfo.CultureJP);
+                        targetMonthText += SfcConvert.ToString(lastMonth1100.Value, @"ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                 }
             }
@@ -171,7 +171,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             sheet["OutputDate"].Value = outputTime;    // 出力年月日 yyyy年mm月dd日
 
             // 印刷会社名付きにする
-            sheet.SetFooterProperty(AppSettings.GetSysSettingsValue<String>("Print", "PrintCompanyName"), SelriniaExcelSheet.PageSetupAlign.Left);
+            sheet.SetFooterProperty(AppSettings.GetSysSettingsValue<String>("Print", "PrintCompanyName"), SfcExcelSheet.PageSetupAlign.Left);
 
             // Ｈ列
             Object[,] aryFormatDateArea = new Object[1, tableMonthCount];
@@ -179,14 +179,14 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // months.
             for (Int32 intCol = 0; intCol < tableMonthCount && intCol < totalMonthCount; intCol++)
             {
-                DateTime? targetMonthStar = SelriniaDateTime.GetMonthStartDate(file.ConstructionPeriodStart, intCol);
+                DateTime? targetMonthStar = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, intCol);
                 aryFormatDateArea[0, intCol] = targetMonthStar;
             }
             sheet["FormatDateArea"].ArrayObject = aryFormatDateArea;
                         
             // One cell per month column plus a trailing grand-total cell.
             Object[,] arySumArea = new Object[1, tableMonthCount + 1];
-            arySumArea[0, tableMonthCount] = SelriniaMath.GetSummary(
+            arySumArea[0, tableMonthCount] = SfcMath.GetSummary(
                 from row in viwSumMonthlys
                 select row.SumAmount);
 
@@ -201,18 +201,18 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
                 else
                 {
-                    DateTime? targetMonth01 = SelriniaDateTime.GetMonthStartDate(file.ConstructionPeriodStart, intCol01);
+                    DateTime? targetMonth01 = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, intCol01);
                     // With a single month, that one column takes every amount regardless of date.
                     if (totalMonthCount == 1)
                     {
-                        arySumArea[0, intCol01] = SelriniaMath.GetSummary(
+                        arySumArea[0, intCol01] = SfcMath.GetSummary(
                             from row2 in viwSumMonthlys
                             select row2.SumAmount);
                     }
                     else if (intCol01 == 0)
                     {
                         // The first column also collects amounts dated before the start month.
-                        arySumArea[0, intCol01] = SelriniaMath.GetSummary(
+                        arySumArea[0, intCol01] = SfcMath.GetSummary(
                         from row2 in viwSumMonthlys
                         where row2.SummaryMonth <= targetMonth01
                         select row2.SumAmount);
@@ -222,14 +222,14 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                         // The last shown column collects everything from its month onward. This
                         // includes months cut off by the 24-column cap, so the column amounts
                         // still add up to the grand total.
-                        arySumArea[0, intCol01] = SelriniaMath.GetSummary(
+                        arySumArea[0, intCol01] = SfcMath.GetSummary(
                         from row2 in viwSumMonthlys
                         where row2.SummaryMonth >= targetMonth01
                         select row2.SumAmount);
                     }
                     else
                     {
-                        arySumArea[0, intCol01] = SelriniaMath.GetSummary(
+                        arySumArea[0, intCol01] = SfcMath.GetSummary(
                         from row2 in viwSumMonthlys
                         where row2.SummaryMonth == targetMonth01
                         select row2.SumAmount);
@@ -267,34 +267,34 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                         // Column 0 is filled only on the sub-account's first row; later supplier
                         // rows overwrite column 1 on new rows.
                         aryDataArea[row02, 1] = row2.Key.SupplierName;
-                        aryDataArea[row02, tableMonthCount + 3] = SelriniaMath.GetSummary(row2.Select(row3 => row3.SumAmount));
+                        aryDataArea[row02, tableMonthCount + 3] = SfcMath.GetSummary(row2.Select(row3 => row3.SumAmount));
                         //月データを取得する
                         for (Int32 col02 = 0; col02 < tableMonthCount && col02 < totalMonthCount; col02++)
                         {
-                            DateTime? targetMonth = SelriniaDateTime.GetMonthStartDate(file.ConstructionPeriodStart, col02);
+                            DateTime? targetMonth = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, col02);
                             Nullable<decimal> mouthAmount;
                             // Same month bucketing as the sum row (first column is cumulative,
                             // last column is open-ended, the rest are exact months), so each
                             // column's supplier amounts add up to the header totals.
                             if (totalMonthCount == 1)
                             {
-                                mouthAmount = SelriniaMath.GetSummary(row2.Select(row3 => row3.SumAmount));
+                                mouthAmount = SfcMath.GetSummary(row2.Select(row3 => row3.SumAmount));
                             }
                             else if (col02 == 0)
                             {
-                                mouthAmount = SelriniaMath.GetSummary(from viw1100 in row2
+                                mouthAmount = SfcMath.GetSummary(from viw1100 in row2
                                                              where viw1100.SummaryMonth <= targetMonth
                                                              select viw1100.SumAmount);
                             }
                             else if (col02 == (tableMonthCount - 1) || col02 == (totalMonthCount - 1))
                             {
-                                mouthAmount = SelriniaMath.GetSummary(from viw1100 in row2
+                                mouthAmount = SfcMath.GetSummary(from viw1100 in row2
                                                              where viw1100.SummaryMonth >= targetMonth
                                                              select viw1100.SumAmount);
                             }
                             else
                             {
-                                mouthAmount = SelriniaMath.GetSummary(from viw1100 in row2
+                                mouthAmount = SfcMath.GetSummary(from viw1100 in row2
                                                              where viw1100.SummaryMonth == targetMonth
                                                              select viw1100.SumAmount);
                             }
@@ -306,31 +306,31 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                     aryDataArea[row02, 2] = "小 計　";
                     // The subtotal is the sum of each supplier's own total, so it matches the
                     // supplier rows above it.
-                    aryDataArea[row02, tableMonthCount + 3] = SelriniaMath.GetSummary(row.Select(row3 => SelriniaMath.GetSummary(row3.Select(row2 => row2.SumAmount))));
+                    aryDataArea[row02, tableMonthCount + 3] = SfcMath.GetSummary(row.Select(row3 => SfcMath.GetSummary(row3.Select(row2 => row2.SumAmount))));
                     //月データを取得する
                     for (Int32 col02 = 0; col02 < tableMonthCount && col02 < totalMonthCount; col02++)
                     {
-                        DateTime? targetMonth = SelriniaDateTime.GetMonthStartDate(file.ConstructionPeriodStart, col02);
+                        DateTime? targetMonth = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, col02);
                         Nullable<decimal> mouthAmount;
                         if (totalMonthCount == 1)
                         {
-                            mouthAmount = SelriniaMath.GetSummary(row.Select(row3 => SelriniaMath.GetSummary(row3.Select(row2 => row2.SumAmount))));
+                            mouthAmount = SfcMath.GetSummary(row.Select(row3 => SfcMath.GetSummary(row3.Select(row2 => row2.SumAmount))));
                         }
                         else if (col02 == 0)
                         {
-                            mouthAmount = SelriniaMath.GetSummary(row.Select(row3 => SelriniaMath.GetSummary(from viw1100 in row3
+                            mouthAmount = SfcMath.GetSummary(row.Select(row3 => SfcMath.GetSummary(from viw1100 in row3
                                                                                                    where viw1100.SummaryMonth <= targetMonth
                                                                                                    select viw1100.SumAmount)));
                         }
                         else if (col02 == (tableMonthCount - 1) || col02 == (totalMonthCount - 1))
                         {
-                            mouthAmount = SelriniaMath.GetSummary(row.Select(row3 => SelriniaMath.GetSummary(from viw1100 in row3
+                            mouthAmount = SfcMath.GetSummary(row.Select(row3 => SfcMath.GetSummary(from viw1100 in row3
                                                                                                    where viw1100.SummaryMonth >= targetMonth
                                                                                                    select viw1100.SumAmount)));
                         }
                         else
                         {
-                            mouthAmount = SelriniaMath.GetSummary(row.Select(row3 => SelriniaMath.GetSummary(from viw1100 in row3
+                            mouthAmount = SfcMath.GetSummary(row.Select(row3 => SfcMath.GetSummary(from viw1100 in row3
                                                                                                    where viw1100.SummaryMonth == targetMonth
                                                                                                    select viw1100.SumAmount)));
                         }

@@ -37,11 +37,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             var targetFile = QueryViwCsmFile.Single(fileID, dc);
             // A null fileID becomes -1 in the ID list, so the view query gets a single ID to
             // filter on.
-            var sumMonthly = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.ExpenseID, new List<int> { fileID ?? -1 }, lastMonth1100, dc);
-            var subExpenseMonthly = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.ExpenseID, new List<int> { fileID ?? -1 }, lastMonth1100, dc);
+            var sumMonthly = QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.File, new List<int> { fileID ?? -1 }, lastMonth1100, dc);
+            var subExpenseMonthly = QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File, new List<int> { fileID ?? -1 }, lastMonth1100, dc);
 
             //Viwデータの登録(Viw data Entry)
-            var queryBudget = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.SubExpenseID, fileID, dc);
+            var queryBudget = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, fileID, dc);
             var queryPayingIn = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID, dc);
             // Only expense categories with a used sub-expense in the budget get a block. Their
             // distinct IDs decide how many category row groups remain.

@@ -247,7 +247,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                     // 細目が入っているか？
                     if (this.txtSummaryName.Value == null)
                     {
-                        SfcMessageBox.Show("細目が設定されていません。", SfcMessageBoxStyle.OKOnly);
+                        SfcMessageBox.Show("細目が設定されていません。", SfcMessageBoxStyle.OK);
                         result = DialogResult.Cancel;
                         this.txtSummaryName.Select();
                     }
@@ -260,7 +260,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 bool exists = QueryMstSummary.Any(this.txtSummaryName.Value, (string)this.cboUnitName.Value, this.numUnitPrice.Value, (int?)this.cboSubExpenseID.Value);
                 if (exists)
                 {
-                    SfcMessageBox.Show("この細目は既に登録されています。", SfcMessageBoxStyle.OKOnly);
+                    SfcMessageBox.Show("この細目は既に登録されています。", SfcMessageBoxStyle.OK);
                     result = DialogResult.Cancel;
                     this.txtSummaryName.Select();
                 }

@@ -54,7 +54,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 					_searchTarget.OrdererType, _searchTarget.OrdererID, _searchTarget.Status)))
 			{
 				SfcMessageBox.Show("出力対象となるデータがありません。",
-						SfcMessageBoxStyle.Exclamation);
+						SfcMessageBoxStyle.Warning);
 				ret = DialogResult.Cancel;
 			}
 			return ret;
@@ -98,7 +98,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			catch
 			{
 				SfcMessageBox.Show("ファイルが作成できません。エクセルが開かれていないか確認してください。",
-						SfcMessageBoxStyle.Exclamation);
+						SfcMessageBoxStyle.Warning);
 				return;
 			}
 			this.pbrOutput.Minimum = 0;

@@ -72,7 +72,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			if ((ret == DialogResult.OK) && (this.GetOutputSheetCount() == 0))
 			{
 				SfcMessageBox.Show("出力対象となる帳票が選択されていません。",
-						SfcMessageBoxStyle.Exclamation);
+						SfcMessageBoxStyle.Warning);
 				ret = DialogResult.Cancel;
 			}
 			return ret;
@@ -136,7 +136,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			catch
 			{
 				SfcMessageBox.Show("ファイルが作成できません。エクセルが開かれていないか確認してください。",
-						SfcMessageBoxStyle.Exclamation);
+						SfcMessageBoxStyle.Warning);
 				return;
 			}
 			this.Enabled = false;

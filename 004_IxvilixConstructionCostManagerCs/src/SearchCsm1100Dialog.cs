@@ -14,31 +14,31 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
     /// <summary>
     /// 検収明細検索ダイアログ
     /// </summary>
-    public class SearchCsm1100Dialog : SelriniaForm
+    public class SearchCsm1100Dialog : SfcForm
     {
         #region コンポーネント
 
         System.ComponentModel.IContainer components;
-        private SelriniaButton btnOK;
-        private SelriniaButton btnCancel;
-        private SelriniaPanel selriniaPanel1;
-        private SelriniaLabel selriniaLabel8;
-        private SelriniaDateBox dteToDate;
-        private SelriniaDateBox dteFromDate;
-        private SelriniaLabel selriniaLabel10;
-        private SelriniaButton btnSeachSupplier;
-        private SelriniaNumberBox numSupplierID;
-        private SelriniaTextBox txtSummary;
-        private SelriniaTextBox txtSupplierName;
-        private SelriniaLabel selriniaLabel3;
-        private SelriniaButton btnSearch;
-        private SelriniaLabel selriniaLabel2;
-        private SelriniaLabel selriniaLabel1;
-        private SelriniaRadioGroup rdoSortType;
-        private SelriniaSheet sheItemList;
-        private SelriniaLabel selriniaLabel9;
-        private SelriniaButton btnSearchFile;
-        private SelriniaTextBox txtConstructionName;
+        private SfcButton btnOK;
+        private SfcButton btnCancel;
+        private SfcPanel selriniaPanel1;
+        private SfcLabel selriniaLabel8;
+        private SfcDateBox dteToDate;
+        private SfcDateBox dteFromDate;
+        private SfcLabel selriniaLabel10;
+        private SfcButton btnSeachSupplier;
+        private SfcNumberBox numSupplierID;
+        private SfcTextBox txtSummary;
+        private SfcTextBox txtSupplierName;
+        private SfcLabel selriniaLabel3;
+        private SfcButton btnSearch;
+        private SfcLabel selriniaLabel2;
+        private SfcLabel selriniaLabel1;
+        private SfcRadioGroup rdoSortType;
+        private SfcSheet sheItemList;
+        private SfcLabel selriniaLabel9;
+        private SfcButton btnSearchFile;
+        private SfcTextBox txtConstructionName;
         private SelriniaCheckBox chkCopyWithSupplier;
 
 
@@ -51,29 +51,29 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchCsm1100Dialog));
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem1 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem2 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
-            Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem radioItem3 = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup.RadioItem();
-            this.btnOK = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.btnCancel = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.selriniaPanel1 = new Ixvilix.Construction.Windows.Controls.SelriniaPanel();
-            this.txtConstructionName = new Ixvilix.Construction.Windows.Controls.SelriniaTextBox();
-            this.selriniaLabel8 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.selriniaLabel9 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.btnSearchFile = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.dteToDate = new Ixvilix.Construction.Windows.Controls.SelriniaDateBox();
-            this.dteFromDate = new Ixvilix.Construction.Windows.Controls.SelriniaDateBox();
-            this.rdoSortType = new Ixvilix.Construction.Windows.Controls.SelriniaRadioGroup();
-            this.selriniaLabel10 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.btnSeachSupplier = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.numSupplierID = new Ixvilix.Construction.Windows.Controls.SelriniaNumberBox();
-            this.txtSummary = new Ixvilix.Construction.Windows.Controls.SelriniaTextBox();
-            this.txtSupplierName = new Ixvilix.Construction.Windows.Controls.SelriniaTextBox();
-            this.selriniaLabel3 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.btnSearch = new Ixvilix.Construction.Windows.Controls.SelriniaButton();
-            this.selriniaLabel2 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.selriniaLabel1 = new Ixvilix.Construction.Windows.Controls.SelriniaLabel();
-            this.sheItemList = new Ixvilix.Construction.Windows.Controls.SelriniaSheet();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem1 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem2 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
+            Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem radioItem3 = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup.RadioItem();
+            this.btnOK = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.btnCancel = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.selriniaPanel1 = new Ixvilix.Construction.Windows.Controls.SfcPanel();
+            this.txtConstructionName = new Ixvilix.Construction.Windows.Controls.SfcTextBox();
+            this.selriniaLabel8 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.selriniaLabel9 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.btnSearchFile = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.dteToDate = new Ixvilix.Construction.Windows.Controls.SfcDateBox();
+            this.dteFromDate = new Ixvilix.Construction.Windows.Controls.SfcDateBox();
+            this.rdoSortType = new Ixvilix.Construction.Windows.Controls.SfcRadioGroup();
+            this.selriniaLabel10 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.btnSeachSupplier = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.numSupplierID = new Ixvilix.Construction.Windows.Controls.SfcNumberBox();
+            this.txtSummary = new Ixvilix.Construction.Windows.Controls.SfcTextBox();
+            this.txtSupplierName = new Ixvilix.Construction.Windows.Controls.SfcTextBox();
+            this.selriniaLabel3 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.btnSearch = new Ixvilix.Construction.Windows.Controls.SfcButton();
+            this.selriniaLabel2 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.selriniaLabel1 = new Ixvilix.Construction.Windows.Controls.SfcLabel();
+            this.sheItemList = new Ixvilix.Construction.Windows.Controls.SfcSheet();
             this.chkCopyWithSupplier = new Ixvilix.Construction.Windows.Controls.SelriniaCheckBox();
             this.selriniaPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtConstructionName)).BeginInit();
@@ -489,7 +489,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 sheItemList.ActiveMRowIndex = this.sheItemList.MaxMRows - 1;
             }
             // The row count decides whether OK is enabled.
-            btnOK.Enabled = SelriniaConvert.ToBoolean(sheItemList.MRows.Count);
+            btnOK.Enabled = SfcConvert.ToBoolean(sheItemList.MRows.Count);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 if (this.chkCopyWithSupplier.Value == 1 && this.chkCopyWithSupplier.Value != null) {
                     // 仕入先を含んで複写する　が選択された場合かつ、仕入先を複数選んでいたらエラーにする。
                     if (this.GetSelectionItems().Select(row => row.SupplierID).Distinct().Count() > 1) {
-                        SelriniaMessageBox.Show("「仕入先を含めて複写する」がONの場合、複数の仕入先を選択することはできません。", SelriniaMessageBoxStyle.Error);
+                        SfcMessageBox.Show("「仕入先を含めて複写する」がONの場合、複数の仕入先を選択することはできません。", SfcMessageBoxStyle.Stop);
                         result = DialogResult.Cancel;
                     }
                 }
@@ -640,13 +640,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // While the grid has focus, Return accepts the dialog. Leaving the grid restores the
             // form's own Return handling, so Return in the filter fields does not close it.
             this.AcceptButton = this.btnOK;
-            this.ProcessReturnKey = SelriniaForm.ProcessReturnKeyItem.EnabledInActive;
+            this.ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Special;
         }
 
         void sheItemList_Leave(object sender, EventArgs e)
         {
             this.AcceptButton = null;
-            this.ProcessReturnKey = SelriniaForm.ProcessReturnKeyItem.OriginalSetting;
+            this.ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Default;
         }
 
         /// <summary>

@@ -210,7 +210,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             {
                 if (!this.numOrdererID.Value.HasValue)
                 {
-                    SfcMessageBox.Show("発注者コードが設定されていません。", SfcMessageBoxStyle.Ok);
+                    SfcMessageBox.Show("発注者コードが設定されていません。", SfcMessageBoxStyle.OK);
                     result = DialogResult.Cancel;
                     this.numOrdererID.Select();
                 }
@@ -227,7 +227,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                 paramMaster = QueryMstOrderer.Single((int?)this.numOrdererID.Value);
                 if (paramMaster != null)
                 {
-                    SfcMessageBox.Show("発注者コードが重複しています。", SfcMessageBoxStyle.Ok);
+                    SfcMessageBox.Show("発注者コードが重複しています。", SfcMessageBoxStyle.OK);
                     result = DialogResult.Cancel;
                     this.numOrdererID.Select();
                 }
@@ -239,7 +239,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             {
                 if (QueryLstOrdererType.Single((int?)this.cboOrdererTypeID.Value) == null)
                 {
-                    SfcMessageBox.Show("発注者区分が存在しません。", SfcMessageBoxStyle.Ok);
+                    SfcMessageBox.Show("発注者区分が存在しません。", SfcMessageBoxStyle.OK);
                     result = DialogResult.Cancel;
                     this.cboOrdererTypeID.Select();
                 }

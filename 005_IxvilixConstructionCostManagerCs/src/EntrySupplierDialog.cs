@@ -171,7 +171,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                     // loaded from the record and cannot be changed.
                     if (numSupplierID.Value.HasValue == false)
                     {
-                        SfcMessageBox.Show("仕入先コードが設定されていません。", SfcMessageBoxStyle.Exclamation);
+                        SfcMessageBox.Show("仕入先コードが設定されていません。", SfcMessageBoxStyle.Warning);
                         result = DialogResult.Cancel;
                         numSupplierID.Select();
                     }
@@ -188,7 +188,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                     var entity = QueryMstSupplier.Single((int?)numSupplierID.Value);
                     if (entity != null)
                     {
-                        SfcMessageBox.Show("仕入先コードが重複しています。", SfcMessageBoxStyle.Exclamation);
+                        SfcMessageBox.Show("仕入先コードが重複しています。", SfcMessageBoxStyle.Warning);
                         result = DialogResult.Cancel;
                         numSupplierID.Select();
                     }
