@@ -92,7 +92,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // The placeholder item from the designer is replaced by the orderer types in ID order.
             // The ID is the value and the name is the description.
             List<LstOrdererType> ordererTypeList =
-                QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.OrdererTypeID);
+                QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
 
             ((Combo)cboOrdererTypeID).Items.Clear();
             foreach (LstOrdererType ordererType in ordererTypeList)
@@ -237,7 +237,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // データ操作画面を表示する
             if (sender == btnFileNew)
             {
-                dataEntryForm = new EntryCsm0100Dialog(_appMainForm, FileHandleMode.Add, capFile);
+                dataEntryForm = new EntryCsm0100Dialog(_appMainForm, FileHandleMode.New, capFile);
             }
             if (sender == btnFileCopy)
             {

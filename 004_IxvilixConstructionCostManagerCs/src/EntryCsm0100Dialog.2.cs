@@ -104,17 +104,17 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // budget record for each sub-expense in the master list.
             if (_fileHandleMode == FileHandleMode.New)
             {
-                _trnCsmFile = QueryTrnCsmFile.New();
+                _trnCsmFile = QueryTrnCsmFile.New(null);
                 _trnCsm0100List = new List<TrnCsm0100>()
                 {
-                    QueryTrnCsm0100.New(subScriptIndex: 1),
+                    QueryTrnCsm0100.New(null, 1),
                 };
                 _trnCsm0200List = new List<TrnCsm0200>();
                 _trnCsm0210List = new List<TrnCsm0210>();
                 foreach (var subExpense in _subExpenseList_Org)
                 {
-                    _trnCsm0200List.Add(QueryTrnCsm0200.New(expenseID: subExpense.ExpenseID, subExpenseID: subExpense.SubExpenseID));
-                    _trnCsm0210List.Add(QueryTrnCsm0210.New(expenseID: subExpense.ExpenseID, subExpenseID: subExpense.SubExpenseID, budgetMonthly: 1));
+                    _trnCsm0200List.Add(QueryTrnCsm0200.New(null, expenseID: subExpense.ExpenseID, subExpenseID: subExpense.SubExpenseID));
+                    _trnCsm0210List.Add(QueryTrnCsm0210.New(null, expenseID: subExpense.ExpenseID, subExpenseID: subExpense.SubExpenseID, fiscalMonth: 1));
                 }
                 _trnCsm1100List = new List<TrnCsm1100>();
 
@@ -128,9 +128,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             else
             {
                 _trnCsmFile = QueryTrnCsmFile.SingleOrNew(_target.Value.FileID, context);
-                _trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.FileID, _trnCsmFile.FileID, context);
-                _trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.FileID, _trnCsmFile.FileID, context);
-                _trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.FileID, _trnCsmFile.FileID, context);
+                _trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, _trnCsmFile.FileID, context);
+                _trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, _trnCsmFile.FileID, context);
+                _trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.Month, _trnCsmFile.FileID, context);
                 // A copy leaves out the TrnCsm1100 records of the source file; only the budget
                 // data is carried over.
                 if (_fileHandleMode == FileHandleMode.Copy)
@@ -139,7 +139,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 }
                 else
                 {
-                    _trnCsm1100List = QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.FileID, _trnCsmFile.FileID, null, null, null, null, context);
+                    _trnCsm1100List = QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, _trnCsmFile.FileID, null, null, null, null, context);
                 }
 
                 _subExpenseList_Data = Calculation.GetUseSubExpenseList(_trnCsm0200List);
@@ -306,9 +306,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             {
                 // 削除
                 _trnCsmFile = QueryTrnCsmFile.Single(_trnCsmFile.FileID, context);
-                var trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.FileID, _trnCsmFile.FileID, context);
-                var trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.FileID, _trnCsmFile.FileID, context);
-                var trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.FileID, _trnCsmFile.FileID, context);
+                var trnCsm0100List = QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, _trnCsmFile.FileID, context);
+                var trnCsm0200List = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, _trnCsmFile.FileID, context);
+                var trnCsm0210List = QueryTrnCsm0210.ToList(QueryTrnCsm0210.SortType.Month, _trnCsmFile.FileID, context);
 
                 context.DeleteAllOnSubmit(trnCsm0100List);
                 context.DeleteAllOnSubmit(trnCsm0200List);

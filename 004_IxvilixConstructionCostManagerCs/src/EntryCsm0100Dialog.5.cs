@@ -560,9 +560,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
                     switch (this._fileHandleMode)
                     {
-                        case FileHandleMode.Insert: this.SaveScreen();                                      break;
-                        case FileHandleMode.Update: this.SaveScreen();                                      break;
-                        case FileHandleMode.Save:   this.SaveScreen();                                      break;
+                        case FileHandleMode.New: this.SaveScreen();                                      break;
+                        case FileHandleMode.Edit: this.SaveScreen();                                      break;
+                        case FileHandleMode.Copy:   this.SaveScreen();                                      break;
                         case FileHandleMode.Delete: this.DeleteScreen();                                    break;
                     }
 

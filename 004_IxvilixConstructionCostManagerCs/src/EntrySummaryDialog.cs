@@ -37,11 +37,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
             switch (this._masterHandleMode)
             {
-                case MasterHandleMode.CreateNew: //「新規作成」モード
+                case MasterHandleMode.New: //「新規作成」モード
                     lblHandleMode.Text = "【新規作成】";
                     lblDeleteMessage.Visible = false;
                     break;
-                case MasterHandleMode.CreateCopy: //「複写新規」モード
+                case MasterHandleMode.Copy: //「複写新規」モード
                     lblHandleMode.Text = "【複写新規】";
                     lblDeleteMessage.Visible = false;
                     break;
@@ -83,7 +83,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
         {
             //  全細目項目一覧を取得
             List<LstSubExpense> listLstSubExpense;
-            listLstSubExpense = QueryLstSubExpense.ToList(QueryLstSubExpense.SortType.OrderBySubExpenseResourceType);
+            listLstSubExpense = QueryLstSubExpense.ToList(QueryLstSubExpense.SortType.Expense);
 
             //  細目項目コンボボックスを初期化
             cboSubExpenseID.Items.Clear();
@@ -132,9 +132,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             
             MstSummary mstSummary = null;
             int? newID = null; // 新規ID用
-            if (this._masterHandleMode == MasterHandleMode.CreateNew) //「新規作成」モード
+            if (this._masterHandleMode == MasterHandleMode.New) //「新規作成」モード
             {
-                mstSummary = QueryMstSummary.New();
+                mstSummary = QueryMstSummary.New(null);
             }
             else
             {
@@ -143,7 +143,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 mstSummary = QueryMstSummary.Single(this._targetMaster.Value.SummaryID, dataContext);
                 // Copy mode keeps newID null, so the hidden code field stays blank and SaveScreen
                 // assigns a fresh ID instead of reusing the source's.
-                if (this._masterHandleMode != MasterHandleMode.CreateCopy) //「複写新規」モード以外
+                if (this._masterHandleMode != MasterHandleMode.Copy) //「複写新規」モード以外
                 {
                     newID = mstSummary.SummaryID;
                 }
@@ -175,9 +175,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             //--------------------------------------------------------
             var dataContext = new AppDataContext();
             MstSummary mstSummary = null;
-            if (this._masterHandleMode == MasterHandleMode.CreateNew || this._masterHandleMode == MasterHandleMode.CreateCopy) //「新規作成」モード, 「複写新規」モード
+            if (this._masterHandleMode == MasterHandleMode.New || this._masterHandleMode == MasterHandleMode.Copy) //「新規作成」モード, 「複写新規」モード
             {
-                mstSummary = QueryMstSummary.New();
+                mstSummary = QueryMstSummary.New(null);
 
                 //  新規データIDの設定
                 mstSummary.SummaryID = QueryMstSummary.GetNewSummaryID(dataContext);
@@ -242,7 +242,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             {
                 // The name and duplicate checks apply only to the two create modes. Edit and
                 // Delete always pass this method.
-                if (this._masterHandleMode == MasterHandleMode.CreateNew || this._masterHandleMode == MasterHandleMode.CreateCopy) //「新規作成」モード, 「複写新規」モード
+                if (this._masterHandleMode == MasterHandleMode.New || this._masterHandleMode == MasterHandleMode.Copy) //「新規作成」モード, 「複写新規」モード
                 {
                     // 細目が入っているか？
                     if (this.txtSummaryName.Value == null)
@@ -254,7 +254,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 }
             }
 
-            if (this._masterHandleMode == MasterHandleMode.CreateNew || this._masterHandleMode == MasterHandleMode.CreateCopy) //「新規作成」モード, 「複写新規」モード
+            if (this._masterHandleMode == MasterHandleMode.New || this._masterHandleMode == MasterHandleMode.Copy) //「新規作成」モード, 「複写新規」モード
             {
                 //  [重複チェック]
                 bool exists = QueryMstSummary.Any(this.txtSummaryName.Value, (string)this.cboUnitName.Value, this.numUnitPrice.Value, (int?)this.cboSubExpenseID.Value);
@@ -314,10 +314,10 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                     this.Cursor = Cursors.WaitCursor;
                     switch (this._masterHandleMode)
                     {
-                        case MasterHandleMode.CreateNew: //新規作成モード
+                        case MasterHandleMode.New: //新規作成モード
                             this.SaveScreen();
                             break;
-                        case MasterHandleMode.CreateCopy: //複写新規モード
+                        case MasterHandleMode.Copy: //複写新規モード
                             this.SaveScreen();
                             break;
                         case MasterHandleMode.Edit: //編集モード

@@ -83,7 +83,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             switch (this.rdoSortType.Value)
             {
                 case 1: sort = QueryMstSummary.SortType.ID; break;
-                case 2: sort = QueryMstSummary.SortType.SummaryName; break;
+                case 2: sort = QueryMstSummary.SortType.Name; break;
                 case 3: sort = QueryMstSummary.SortType.UsedDate; break;
             }
             this._masterList = QueryMstSummary.ToList(sort, summaryName: this.txtSummaryName.Value);

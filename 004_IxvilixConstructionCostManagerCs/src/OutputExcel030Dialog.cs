@@ -69,7 +69,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             {
                 this._targetFile = QueryTrnCsmFile.Single(fileID, db);
 
-                var tbl = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Expense, fileID, db);
+                var tbl = QueryTrnCsm0200.ToList(QueryTrnCsm0200.SortType.Normal, fileID, db);
                 _subExpenseList = Calculation.GetUseSubExpenseList(tbl);
             }
 

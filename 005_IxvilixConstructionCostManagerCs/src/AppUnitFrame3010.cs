@@ -76,7 +76,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
         {
             // Clearing removes the placeholder item the designer adds, so the combo lists only
             // types from the query, in kana order.
-            List<LstOrdererType> ordererTypeList = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.Kana);
+            List<LstOrdererType> ordererTypeList = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
 
             this.cboOrdererTypeID.Items.Clear();
 
@@ -96,13 +96,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
         private void RefreshMasterList()
         {
             // 検索条件を取り出し
-            QueryMstOrderer.SortType sortType = QueryMstOrderer.SortType.BusinessCode;
+            QueryMstOrderer.SortType sortType = QueryMstOrderer.SortType.ID;
             // Only 1 to 3 match the radio items; any other value keeps the code order.
             switch (this.rdoSortType.Value)
             {
-                case 1: sortType = QueryMstOrderer.SortType.BusinessCode; break;
-                case 2: sortType = QueryMstOrderer.SortType.OrderKana; break;
-                case 3: sortType = QueryMstOrderer.SortType.UseCount; break;
+                case 1: sortType = QueryMstOrderer.SortType.ID; break;
+                case 2: sortType = QueryMstOrderer.SortType.Kana; break;
+                case 3: sortType = QueryMstOrderer.SortType.UsedDate; break;
             }
             
             this._masterList = QueryMstOrderer.ToList(sortType, (int?)this.cboOrdererTypeID.Value, this.txtOrdererName.Value, this.txtOrdererKana.Value);
@@ -194,7 +194,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
 
             if (sender == this.btnMasterCopy)
             {
-                editDialog = new EntryOrdererDialog(MasterHandleMode.CopyNew, capsular);
+                editDialog = new EntryOrdererDialog(MasterHandleMode.Copy, capsular);
             }
 
             if (sender == this.btnMasterEdit)

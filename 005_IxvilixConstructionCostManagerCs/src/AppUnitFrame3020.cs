@@ -58,14 +58,14 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
         private void RefreshMasterList()
         {
             // Any radio value other than 1 to 3 falls back to code order.
-            QueryMstSupplier.SortType sortType = QueryMstSupplier.SortType.SupplierId;
+            QueryMstSupplier.SortType sortType = QueryMstSupplier.SortType.ID;
             switch (this.rdoSortType.Value)
             {
                 case 1:
-                    sortType = QueryMstSupplier.SortType.SupplierId;
+                    sortType = QueryMstSupplier.SortType.ID;
                     break;
                 case 2:
-                    sortType = QueryMstSupplier.SortType.SupplierKana;
+                    sortType = QueryMstSupplier.SortType.Kana;
                     break;
                 case 3:
                     sortType = QueryMstSupplier.SortType.UsedDate;

@@ -45,7 +45,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             //操作モードによって画面再設定
             switch (this._masterHandleMode)
             {
-                case MasterHandleMode.Add:
+                case MasterHandleMode.New:
                     //名称は初期値セット時に設定
                     this.lblHandleMode.Text = "【新規作成】";
                     // The delete warning is shown only in Delete mode.
@@ -88,7 +88,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
         private void InitializeComboItemsOrdererType()
         {
             //DBからのデータ抽出
-            var recordSet = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.OrdererTypeID);
+            var recordSet = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
             //取得した情報を元にリストアイテムを生成
             this.cboOrdererTypeID.Items.Clear();
             // The Clear above drops the designer's placeholder item, so the list holds only stored
@@ -114,10 +114,10 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             // check catches a blank one.
             int? paramOrdererID;
             //操作モードに応じた初期値設定
-            if (this._masterHandleMode == MasterHandleMode.Add)
+            if (this._masterHandleMode == MasterHandleMode.New)
             {
                 //初期値生成用マスタの新規生成
-                targetMaster = QueryMstOrderer.New();
+                targetMaster = QueryMstOrderer.New(null);
                 //パラメータのコードは使用しない
                 paramOrdererID = null;
             }
@@ -157,11 +157,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             MstOrderer targetMaster = null;//追加か編集かによって保存先が異なるため。
 
             //操作モードに応じた初期値設定
-            if (this._masterHandleMode == MasterHandleMode.Add
+            if (this._masterHandleMode == MasterHandleMode.New
                 || this._masterHandleMode == MasterHandleMode.Copy)
             {
                 //初期値生成用マスタの新規生成
-                targetMaster = QueryMstOrderer.New();
+                targetMaster = QueryMstOrderer.New(null);
                 //マスタを挿入
                 db.InsertOnSubmit(targetMaster);
             }
@@ -205,7 +205,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
 
             //idの必須チェック
             if (result == DialogResult.OK
-                && (this._masterHandleMode == MasterHandleMode.Add
+                && (this._masterHandleMode == MasterHandleMode.New
                     || this._masterHandleMode == MasterHandleMode.Copy))
             {
                 if (!this.numOrdererID.Value.HasValue)
@@ -219,7 +219,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             MstOrderer paramMaster;
             //idの重複チェック
             if (result == DialogResult.OK
-                && (this._masterHandleMode == MasterHandleMode.Add
+                && (this._masterHandleMode == MasterHandleMode.New
                    || this._masterHandleMode == MasterHandleMode.Copy))
             {
                 // This looks up the code as typed against stored records. Edit is not checked
@@ -305,7 +305,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                     {
                         // Add, Copy and Edit share SaveScreen, which inserts for Add and Copy and
                         // updates for Edit.
-                        case MasterHandleMode.Add:
+                        case MasterHandleMode.New:
                             SaveScreen();
                             break;
                         case MasterHandleMode.Copy:

@@ -39,15 +39,15 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             //-------------------------///
             switch (_masterHandleMode)
             {
-                case MasterHandleMode.NewEntry:
+                case MasterHandleMode.New:
                     lblHandleMode.Text = "【新規作成】";
                     lblDeleteMessage.Visible = false;
                     break;
-                case MasterHandleMode.CopyEntry:
+                case MasterHandleMode.Copy:
                     lblHandleMode.Text = "【複写新規】";
                     lblDeleteMessage.Visible = false;
                     break;
-                case MasterHandleMode.UpdateEntry:
+                case MasterHandleMode.Edit:
                     lblHandleMode.Text = "【編集】";
                     lblDeleteMessage.Visible = false;
                     // The code identifies the record, so update and delete lock it.
@@ -55,7 +55,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                     numSupplierID.ReadOnly = true;
                     numSupplierID.TabStop = false;
                     break;
-                case MasterHandleMode.DeleteEntry:
+                case MasterHandleMode.Delete:
                     lblHandleMode.Text = "【削除】";
                     btnOK.Text = "OK";
                     btnOK.Image = null;
@@ -83,16 +83,16 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             int? preSupplierID = null;
 
             //---- エンティティの取得 ----
-            if (_masterHandleMode == MasterHandleMode.NewEntry)
+            if (_masterHandleMode == MasterHandleMode.New)
             {
-                entity = QueryMstSupplier.New();
+                entity = QueryMstSupplier.New(null);
             }
             else
             {
                 entity = QueryMstSupplier.Single(_targetMaster.Value.SupplierID, db);
                 // In copy mode the code is left empty, so the user has to enter a new one, while
                 // the name and kana come from the source record.
-                if (_masterHandleMode != MasterHandleMode.CopyEntry) preSupplierID = entity.SupplierID;
+                if (_masterHandleMode != MasterHandleMode.Copy) preSupplierID = entity.SupplierID;
             }
 
             //---- 画面表示 ----
@@ -112,9 +112,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             MstSupplier entity = null;
 
             //---- 対象データの取得 ----
-            if (_masterHandleMode == MasterHandleMode.NewEntry || _masterHandleMode == MasterHandleMode.CopyEntry)
+            if (_masterHandleMode == MasterHandleMode.New || _masterHandleMode == MasterHandleMode.Copy)
             {
-                entity = QueryMstSupplier.New();
+                entity = QueryMstSupplier.New(null);
                 // Queuing the insert before the values are set is fine, because nothing is written
                 // until SubmitChanges.
                 db.InsertOnSubmit(entity);
@@ -165,7 +165,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             //---- 仕入先コード 入力チェック ----
             if (result == DialogResult.OK)
             {
-                if (_masterHandleMode == MasterHandleMode.NewEntry || _masterHandleMode == MasterHandleMode.CopyEntry)
+                if (_masterHandleMode == MasterHandleMode.New || _masterHandleMode == MasterHandleMode.Copy)
                 {
                     // This runs only for new and copy, because in update and delete the code is
                     // loaded from the record and cannot be changed.
@@ -181,7 +181,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             //---- 仕入先コード 重複チェック ----
             if (result == DialogResult.OK)
             {
-                if (_masterHandleMode == MasterHandleMode.NewEntry || _masterHandleMode == MasterHandleMode.CopyEntry)
+                if (_masterHandleMode == MasterHandleMode.New || _masterHandleMode == MasterHandleMode.Copy)
                 {
                     // Any existing record with the entered code blocks new and copy saves. Update
                     // and delete skip this because their code field is read-only.
@@ -256,16 +256,16 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                 // only apply to new and copy.
                 switch (_masterHandleMode)
                 {
-                    case MasterHandleMode.NewEntry:
+                    case MasterHandleMode.New:
                         SaveScreen();
                         break;
-                    case MasterHandleMode.CopyEntry:
+                    case MasterHandleMode.Copy:
                         SaveScreen();
                         break;
-                    case MasterHandleMode.UpdateEntry:
+                    case MasterHandleMode.Edit:
                         SaveScreen();
                         break;
-                    case MasterHandleMode.DeleteEntry:
+                    case MasterHandleMode.Delete:
                         DeleteScreen();
                         break;
                 }
