@@ -75,7 +75,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
         private void InitializeComboItemsOrdererType()
         {
             // Clearing removes the placeholder item the designer adds, so the combo lists only
-            // types from the query, in kana order.
+            // types from the query, in ID order.
             List<LstOrdererType> ordererTypeList = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
 
             this.cboOrdererTypeID.Items.Clear();
