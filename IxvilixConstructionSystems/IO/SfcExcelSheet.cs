@@ -39,6 +39,11 @@ namespace Ixvilix.Construction.Systems.IO
         }
 
         /// <summary>
+        /// グラフ (DrawingML Chart) の XML 名前空間
+        /// </summary>
+        private const string ChartNamespace = "http://schemas.openxmlformats.org/drawingml/2006/chart";
+
+        /// <summary>
         /// シート
         /// </summary>
         private readonly ExcelWorksheet _sheet;
@@ -196,17 +201,22 @@ namespace Ixvilix.Construction.Systems.IO
         {
             XmlDocument chartXml = ((ExcelChart)_sheet.Drawings[chartName]).ChartXml;
             XmlNamespaceManager ns = new XmlNamespaceManager(chartXml.NameTable);
-            ns.AddNamespace("c", "http://schemas.openxmlformats.org/drawingml/2006/chart");
+            ns.AddNamespace("c", ChartNamespace);
             XmlElement legend = (XmlElement)chartXml.SelectSingleNode("//c:chart/c:legend", ns);
 
-            // 系列の idx のうち、まだ凡例から消していないもの
+            // 系列の idx のうち、まだ凡例から消していないものの legendIndex 番目
             List<string> deleted = legend.SelectNodes("c:legendEntry[c:delete/@val='1']/c:idx/@val", ns).Cast<XmlNode>().Select(node => node.Value).ToList();
             string idx = chartXml.SelectNodes("//c:plotArea/*/c:ser/c:idx/@val", ns).Cast<XmlNode>()
                 .Select(node => node.Value).Where(value => !deleted.Contains(value)).ElementAt(legendIndex - 1);
 
-            XmlElement entry = chartXml.CreateElement("c", "legendEntry", ns.LookupNamespace("c"));
-            entry.InnerXml = "<c:idx val=\"" + idx + "\" xmlns:c=\"" + ns.LookupNamespace("c") + "\" /><c:delete val=\"1\" xmlns:c=\"" + ns.LookupNamespace("c") + "\" />";
-            legend.InsertAfter(entry, legend.SelectSingleNode("c:legendPos", ns));
+            // <c:legendEntry><c:idx val="idx"/><c:delete val="1"/></c:legendEntry> を c:legendPos の後ろに置く
+            XmlNode entry = legend.InsertAfter(chartXml.CreateElement("c", "legendEntry", ChartNamespace), legend.SelectSingleNode("c:legendPos", ns));
+            foreach (string[] child in new[] { new[] { "idx", idx }, new[] { "delete", "1" } })
+            {
+                XmlElement element = chartXml.CreateElement("c", child[0], ChartNamespace);
+                element.SetAttribute("val", child[1]);
+                entry.AppendChild(element);
+            }
         }
 
         /// <summary>
@@ -231,7 +241,7 @@ namespace Ixvilix.Construction.Systems.IO
 
             foreach (ExcelChart chart in _sheet.Drawings.OfType<ExcelChart>())
             {
-                foreach (XmlElement formula in chart.ChartXml.GetElementsByTagName("f", "http://schemas.openxmlformats.org/drawingml/2006/chart"))
+                foreach (XmlElement formula in chart.ChartXml.GetElementsByTagName("f", ChartNamespace))
                 {
                     // 'シート名'!$A$1:$B$2 の形の参照
                     int bang = formula.InnerText.LastIndexOf('!');
