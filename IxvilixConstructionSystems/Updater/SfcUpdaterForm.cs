@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,7 +58,7 @@ namespace Ixvilix.Construction.Systems.Updater
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
-            this.ClientSize = new Size(420, 160);
+            this.ClientSize = new Size(420, 164);
 
             Label lblVersion = new Label();
             lblVersion.Location = new Point(16, 16);
@@ -74,13 +73,15 @@ namespace Ixvilix.Construction.Systems.Updater
 
             Button btnUpdate = new Button();
             btnUpdate.Text = "更新";
-            btnUpdate.Location = new Point(232, 120);
+            btnUpdate.Location = new Point(218, 118);
+            btnUpdate.Size = new Size(90, 30);
             btnUpdate.Enabled = _updateUrl != null;
             btnUpdate.Click += btnUpdate_Click;
 
             Button btnClose = new Button();
             btnClose.Text = "閉じる";
-            btnClose.Location = new Point(320, 120);
+            btnClose.Location = new Point(314, 118);
+            btnClose.Size = new Size(90, 30);
             btnClose.DialogResult = DialogResult.Cancel;
 
             this.Controls.AddRange(new Control[] { lblVersion, lblMessage, btnUpdate, btnClose });
@@ -93,7 +94,7 @@ namespace Ixvilix.Construction.Systems.Updater
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            Process.Start(_updateUrl);
+            SfcDiagnostics.OpenWithShell(_updateUrl);
             this.DialogResult = DialogResult.OK;
         }
 

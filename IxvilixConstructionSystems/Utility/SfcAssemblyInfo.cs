@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace Ixvilix.Construction.Systems.Utility
@@ -23,7 +24,16 @@ namespace Ixvilix.Construction.Systems.Utility
         /// </summary>
         public static SfcAssemblyInfo EntryAssembly
         {
-            get { return new SfcAssemblyInfo(Assembly.GetEntryAssembly()); }
+            get { return new SfcAssemblyInfo(Assembly.GetEntryAssembly() ?? FindApplicationAssembly()); }
+        }
+
+        /// <summary>
+        /// エントリ アセンブリのない AppDomain (テストランナーなど) では、アプリケーション フォルダーにある唯一の実行ファイル (.exe)
+        /// </summary>
+        private static Assembly FindApplicationAssembly()
+        {
+            string path = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.exe").Single();
+            return Assembly.Load(System.Reflection.AssemblyName.GetAssemblyName(path));
         }
 
         /// <summary>製品名 (AssemblyProduct)</summary>

@@ -27,11 +27,11 @@ namespace Ixvilix.Construction.Systems.Utility
             }
 
             // Mono ではどのプログラムも mono のプロセスなので、コマンドラインにある .exe のパスで比べる
-            string programPath = Assembly.GetEntryAssembly().Location;
+            string programPath = GetProgramPath("/proc/" + current.Id);
             foreach (string processFolder in Directory.GetDirectories("/proc"))
             {
                 int processId;
-                if (int.TryParse(Path.GetFileName(processFolder), out processId) && processId != current.Id
+                if (programPath != null && int.TryParse(Path.GetFileName(processFolder), out processId) && processId != current.Id
                     && GetProgramPath(processFolder) == programPath)
                 {
                     return true;
@@ -98,6 +98,22 @@ namespace Ixvilix.Construction.Systems.Utility
             {
                 // 権限の確認が取り消された、または起動するプログラムがない
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// ファイルや URL を既定のプログラムで開く (Windows はシェル、それ以外はデスクトップの xdg-open)
+        /// </summary>
+        /// <remarks>Mono 6.8 の Process.Start(URL) は xdg-open を見つけても起動しないため、xdg-open を直接起動する</remarks>
+        public static void OpenWithShell(string location)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                Process.Start(location);
+            }
+            else
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", location.Quoting()) { UseShellExecute = false });
             }
         }
 
