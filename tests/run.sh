@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export CSM_PG_PORT="${CSM_PG_PORT:-55432}"
+export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:${TMPDIR:-/tmp}/csm-eventlog}"
 if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:97
     Xvfb "$DISPLAY" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &

@@ -277,7 +277,7 @@ namespace Ixvilix.Construction.CostManager
 					case DatabaseBackupMode.QueryBackup:
 						result = SfcMessageBox.Show(
 							"データベースのバックアップを実行しますか？",
-							SfcMessageBoxStyle.QuestionOKCancel);
+							SfcMessageBoxStyle.Question | SfcMessageBoxStyle.OKCancel);
 						break;
 				}
 				// Cancel from the QueryBackup prompt only skips the backup; closing still proceeds.
@@ -441,7 +441,7 @@ namespace Ixvilix.Construction.CostManager
 
 		private void btnFaq_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example/faq/");
+			SfcDiagnostics.OpenWithShell("http://www.vendor.example/faq/");
 		}
 		//---------------------------------------------------------------------
 

@@ -397,7 +397,7 @@ namespace Ixvilix.Construction.CostManager {
                 string message = lblTitle.Text + "を実行します。よろしいですか？";
                 switch(_dbManageMode) {
                     case DBManageMode.Backup:
-                        result = SfcMessageBox.Show(message, SfcMessageBoxStyle.OKCancel | SfcMessageBoxStyle.Infomation);
+                        result = SfcMessageBox.Show(message, SfcMessageBoxStyle.OKCancel | SfcMessageBoxStyle.Information);
                         break;
                     // Restore gets a warning icon because it replaces the current database.
                     case DBManageMode.Restore:
@@ -476,7 +476,7 @@ namespace Ixvilix.Construction.CostManager {
                     }
                     this.Cursor = Cursors.Default;
                     if(result == 0) {
-                        SfcMessageBox.Show(lblTitle.Text + "が完了しました。", SfcMessageBoxStyle.OK | SfcMessageBoxStyle.Infomation);
+                        SfcMessageBox.Show(lblTitle.Text + "が完了しました。", SfcMessageBoxStyle.OK | SfcMessageBoxStyle.Information);
                     }
                     else {
                         // Keeps the dialog open after a failure so that the user can pick another

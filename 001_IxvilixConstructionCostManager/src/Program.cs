@@ -209,12 +209,12 @@ namespace Ixvilix.Construction.CostManager
                 if (SfcDiagnostics.IsAdministrators())
                 {
                     message = @"このアプリケーションは最初の使用のためシステムの構築を行います。";
-                    SfcMessageBox.Show(message, SfcMessageBoxStyle.Infomation);
+                    SfcMessageBox.Show(message, SfcMessageBoxStyle.Information);
 
                     SfcDiagnostics.InitAppEnvironment();
 
                     message = @"システムの構築が完了しました。アプリケーションを再起動してください。";
-                    SfcMessageBox.Show(message, SfcMessageBoxStyle.Infomation);
+                    SfcMessageBox.Show(message, SfcMessageBoxStyle.Information);
                 }
                 else
                 {

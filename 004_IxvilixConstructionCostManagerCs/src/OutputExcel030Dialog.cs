@@ -137,7 +137,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
             if (result == DialogResult.OK && GetOutputSheetCount() == 0)
             {
-                SfcMessageBox.Show("出力対象となる帳票が選択されていません。", SfcMessageBoxStyle.OKBoxError);
+                SfcMessageBox.Show("出力対象となる帳票が選択されていません。", SfcMessageBoxStyle.OK | SfcMessageBoxStyle.Stop);
                 result = DialogResult.Cancel;
             }
 
@@ -250,7 +250,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             catch(Exception)
             {
                 var msg = "ファイルが作成できません。エクセルが開かれていないか確認してください。";
-                SfcMessageBox.Show(msg, SfcMessageBoxStyle.OKBoxError);
+                SfcMessageBox.Show(msg, SfcMessageBoxStyle.OK | SfcMessageBoxStyle.Stop);
                 return;
             }
 

@@ -297,7 +297,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             catch
             {
                 SfcMessageBox.Show("ファイルが作成できません。エクセルが開かれていないか確認してください。",
-                    SfcMessageBoxStyle.ExclamationOk);
+                    SfcMessageBoxStyle.Warning | SfcMessageBoxStyle.OK);
                 return;
             }
 

@@ -267,7 +267,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             }
             catch
             {
-                SfcMessageBox.Show("ファイルが作成できません。エクセルが開かれていないか確認してください。", SfcMessageBoxStyle.ExclamationAppModal);
+                SfcMessageBox.Show("ファイルが作成できません。エクセルが開かれていないか確認してください。", SfcMessageBoxStyle.Warning);
                 return;
             }
             this.pbrOutput.Minimum = 0;

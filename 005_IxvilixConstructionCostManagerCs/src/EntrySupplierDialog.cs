@@ -220,7 +220,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
                 // Yes turns the close into OK, so the checks and save below run. No closes without
                 // saving. Cancel keeps the dialog open, and because DialogResult stays Cancel, the
                 // blocks below are skipped.
-                var checkResult = SfcMessageBox.Show("内容が変更されています。保存しますか？", SfcMessageBoxStyle.YesNoCancel | SfcMessageBoxStyle.DefaultNo);
+                var checkResult = SfcMessageBox.Show("内容が変更されています。保存しますか？", SfcMessageBoxStyle.YesNoCancel | SfcMessageBoxStyle.DefaultButton2);
                 switch (checkResult)
                 {
                     case DialogResult.Yes:
