@@ -6,6 +6,7 @@ root="$(pwd)"
 dotnet build 001_IxvilixConstructionCostManager -v q -nologo
 export CSM_PG_PORT="${CSM_PG_PORT:-55432}"
 export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:$HOME/.csm-eventlog}"
+export FONTCONFIG_FILE="$root/stubs/fonts/fonts.conf"
 bash stubs/SqlServer/start-postgres.sh
 export PATH="$root/stubs/bin:$PATH"
 export CSM_UPDATE_FEED="${CSM_UPDATE_FEED:-$root/stubs/Updater/feed.xml}"
