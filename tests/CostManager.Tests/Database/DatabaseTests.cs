@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ixvilix.Construction.CostManager.CsmCommon;
+using Xunit;
+
+namespace CostManager.Tests.DatabaseTests
+{
+    /// <summary>
+    /// DBScript で作ったデータベース、システム設定の保存、バックアップとリストア (AppProFile の SQL を master で実行)。
+    /// </summary>
+    [Collection(DatabaseFixture.Collection)]
+    public class DatabaseTests : IClassFixture<DatabaseFixture>
+    {
+        [Fact]
+        public void スクリプトで作ったデータベースに工場1とプログラムが読む設定が入っている()
+        {
+            using (var dc = new AppDataContext())
+            {
+                Assert.True(dc.DatabaseExists);
+                Assert.Equal(1, AppSettings.GetSysFactory(dc).FactoryID);
+                Assert.Equal(new DateTime(2024, 2, 29), dc.Function.GetMonthEndDate(new DateTime(2024, 2, 10, 13, 0, 0), 0));
+                Assert.Equal(new DateTime(2025, 1, 1), dc.Function.GetMonthStartDate(new DateTime(2024, 11, 20), 2));
+            }
+            Assert.Equal(AppSettings.ProFile.Database.DatabaseName, AppSettings.GetSysSettingsValue<string>("Database", "DBName"));
+            Assert.Equal("1.1", AppSettings.GetSysSettingsValue<string>("Database", "DBVersion"));
+            Assert.Equal(24, AppSettings.GetSysSettingsValue<int?>("MaxRowCount", "MaxBudgetMonthly"));
+            foreach (string key in new[] { "OrdererMasterScreen", "OrdererSearchScreen", "SupplierMasterScreen", "SupplierSearchScreen", "SummaryMasterScreen", "SummarySearchScreen", "Csm1100SearchScreen" })
+            {
+                Assert.NotNull(AppSettings.GetSysSettingsValue<int?>("DefaultSortType", key));
+            }
+            Assert.NotNull(AppSettings.GetSysSettingsValue<string>("Database", "SQLVersion"));
+            Assert.NotNull(AppSettings.GetSysSettingsValue<int?>("Print", "PrintDateFormatType"));
+            Assert.NotNull(AppSettings.GetSysSettingsValue<int?>("DefaultValue", "DefaultRegisterType"));
+            Assert.NotNull(AppSettings.GetSysSettingsValue<string>("DefaultValue", "UnitNames"));
+        }
+
+        [Fact]
+        public void システム設定の変更と新しいキーを保存して読み直す()
+        {
+            AppSettings.SetSysSettingsValue("Print", "PrintCompanyName", "山田建設株式会社");
+            AppSettings.SetSysSettingsValue<int?>("Test", "NewKey", 5);
+            AppSettings.SaveSysSettings();
+            AppSettings.LoadSysSettings();
+
+            Assert.Equal("山田建設株式会社", AppSettings.GetSysSettingsValue<string>("Print", "PrintCompanyName"));
+            Assert.Equal(5, AppSettings.GetSysSettingsValue<int?>("Test", "NewKey"));
+        }
+
+        [Fact]
+        public void バックアップして変更したあとリストアすると元の行に戻る()
+        {
+            var database = AppSettings.ProFile.Database;
+            string backupFile = Path.Combine(Path.GetTempPath(), "csm-test-" + Guid.NewGuid().ToString("N") + ".bak");
+            using (var dc = new AppDataContext())
+            {
+                MstSupplier row = QueryMstSupplier.New(1);
+                row.SupplierName = "バックアップ前";
+                dc.InsertOnSubmit(row);
+                dc.SubmitChanges();
+            }
+            using (var master = new AppDataContext(database.ConnectionStringMaster))
+            {
+                master.ExecuteCommand(database.GetBackupSqlString(backupFile));
+            }
+            using (var dc = new AppDataContext())
+            {
+                QueryMstSupplier.Single(1, dc).SupplierName = "変更後";
+                dc.InsertOnSubmit(QueryMstSupplier.New(2));
+                dc.SubmitChanges();
+            }
+
+            // DBManagerDialog.RestoreDatabase と同じ手順
+            AppDataContext.ClearPool();
+            using (var master = new AppDataContext(database.ConnectionStringMaster))
+            {
+                master.ExecuteCommand(database.GetRestoreSqlString(backupFile));
+            }
+            AppDataContext.CheckExists();
+            File.Delete(backupFile);
+
+            Assert.Equal(new[] { "バックアップ前" }, QueryMstSupplier.ToList(QueryMstSupplier.SortType.ID, null, null).Select(r => r.SupplierName));
+        }
+
+        [Fact]
+        public void 存在しないデータベースは存在しないと答える()
+        {
+            string connectionString = AppSettings.ProFile.Database.ConnectionString.Replace(AppSettings.ProFile.Database.DatabaseName, "CsmTest_Missing");
+            using (var dc = new AppDataContext(connectionString))
+            {
+                Assert.False(dc.DatabaseExists);
+            }
+        }
+    }
+}
