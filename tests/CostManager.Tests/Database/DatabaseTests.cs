@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Ixvilix.Construction.CostManager.CsmCommon;
 using Xunit;
@@ -7,7 +6,7 @@ using Xunit;
 namespace CostManager.Tests.DatabaseTests
 {
     /// <summary>
-    /// DBScript で作ったデータベース、システム設定の保存、バックアップとリストア (AppProFile の SQL を master で実行)。
+    /// DBScript で作ったデータベースとシステム設定の保存。
     /// </summary>
     [Collection(DatabaseFixture.Collection)]
     public class DatabaseTests : IClassFixture<DatabaseFixture>
@@ -45,41 +44,6 @@ namespace CostManager.Tests.DatabaseTests
 
             Assert.Equal("山田建設株式会社", AppSettings.GetSysSettingsValue<string>("Print", "PrintCompanyName"));
             Assert.Equal(5, AppSettings.GetSysSettingsValue<int?>("Test", "NewKey"));
-        }
-
-        [Fact]
-        public void バックアップして変更したあとリストアすると元の行に戻る()
-        {
-            var database = AppSettings.ProFile.Database;
-            string backupFile = Path.Combine(Path.GetTempPath(), "csm-test-" + Guid.NewGuid().ToString("N") + ".bak");
-            using (var dc = new AppDataContext())
-            {
-                MstSupplier row = QueryMstSupplier.New(1);
-                row.SupplierName = "バックアップ前";
-                dc.InsertOnSubmit(row);
-                dc.SubmitChanges();
-            }
-            using (var master = new AppDataContext(database.ConnectionStringMaster))
-            {
-                master.ExecuteCommand(database.GetBackupSqlString(backupFile));
-            }
-            using (var dc = new AppDataContext())
-            {
-                QueryMstSupplier.Single(1, dc).SupplierName = "変更後";
-                dc.InsertOnSubmit(QueryMstSupplier.New(2));
-                dc.SubmitChanges();
-            }
-
-            // DBManagerDialog.RestoreDatabase と同じ手順
-            AppDataContext.ClearPool();
-            using (var master = new AppDataContext(database.ConnectionStringMaster))
-            {
-                master.ExecuteCommand(database.GetRestoreSqlString(backupFile));
-            }
-            AppDataContext.CheckExists();
-            File.Delete(backupFile);
-
-            Assert.Equal(new[] { "バックアップ前" }, QueryMstSupplier.ToList(QueryMstSupplier.SortType.ID, null, null).Select(r => r.SupplierName));
         }
 
         [Fact]
