@@ -48,7 +48,13 @@ namespace SqlServerStandIn
         /// <summary>Npgsql のパラメーターにします。</summary>
         internal NpgsqlParameter ToNpgsql()
         {
-            var parameter = new NpgsqlParameter { ParameterName = ParameterName, Value = Value ?? DBNull.Value, Direction = Direction };
+            object value = Value ?? DBNull.Value;
+            if (value is DateTime)
+            {
+                // SQL Server の datetime は種類 (Local/Utc) を持たない
+                value = DateTime.SpecifyKind((DateTime)value, DateTimeKind.Unspecified);
+            }
+            var parameter = new NpgsqlParameter { ParameterName = ParameterName, Value = value, Direction = Direction };
             if (_sqlDbType.HasValue)
             {
                 parameter.NpgsqlDbType = ToNpgsqlDbType(_sqlDbType.Value);
