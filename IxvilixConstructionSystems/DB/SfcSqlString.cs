@@ -8,16 +8,12 @@ namespace Ixvilix.Construction.Systems.DB
     public static class SfcSqlString
     {
         /// <summary>
-        /// 値を T-SQL の文字列リテラル (N'…'、' は二重化) にします。null は NULL になります。
+        /// 値を T-SQL の文字列リテラル (N'…'、' は二重化) にします。
         /// </summary>
         /// <param name="value">値</param>
         /// <returns>引用符付きの文字列リテラル</returns>
         public static string SanitizeSQL(string value)
         {
-            if (value == null)
-            {
-                return "NULL";
-            }
             return "N'" + value.Replace("'", "''") + "'";
         }
 
@@ -29,11 +25,7 @@ namespace Ixvilix.Construction.Systems.DB
         /// <returns>等しければ true</returns>
         public static bool Equals(string a, string b)
         {
-            if (a == null || b == null)
-            {
-                return a == null && b == null;
-            }
-            return string.Equals(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+            return string.Equals(a?.TrimEnd(' '), b?.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
         }
     }
 }
