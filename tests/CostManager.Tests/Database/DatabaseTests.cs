@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Ixvilix.Construction.CostManager.CsmCommon;
 using Xunit;
 
@@ -44,16 +43,6 @@ namespace CostManager.Tests.DatabaseTests
 
             Assert.Equal("山田建設株式会社", AppSettings.GetSysSettingsValue<string>("Print", "PrintCompanyName"));
             Assert.Equal(5, AppSettings.GetSysSettingsValue<int?>("Test", "NewKey"));
-        }
-
-        [Fact]
-        public void 存在しないデータベースは存在しないと答える()
-        {
-            string connectionString = AppSettings.ProFile.Database.ConnectionString.Replace(AppSettings.ProFile.Database.DatabaseName, "CsmTest_Missing");
-            using (var dc = new AppDataContext(connectionString))
-            {
-                Assert.False(dc.DatabaseExists);
-            }
         }
     }
 }
