@@ -11,4 +11,6 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 bash stubs/SqlServer/start-postgres.sh
 dotnet test CostManager.sln -v q --logger "console;verbosity=normal" 2>&1 | tee /tmp/csm-test.log
-grep -E '^(Passed|Failed)!' /tmp/csm-test.log | tail -1 | sed -E 's/.*Failed: *([0-9]+), Passed: *([0-9]+).*/\2 passed, \1 failed/'
+passed=$(grep -oP '^\s+Passed:\s+\K[0-9]+' /tmp/csm-test.log | tail -1 || true)
+failed=$(grep -oP '^\s+Failed:\s+\K[0-9]+' /tmp/csm-test.log | tail -1 || true)
+echo "${passed:-0} passed, ${failed:-0} failed"
