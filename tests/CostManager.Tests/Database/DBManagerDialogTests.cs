@@ -53,23 +53,6 @@ namespace CostManager.Tests.DatabaseTests
             AppSettings.SaveSysSettings();
         }
 
-        /// <summary>処理中に出たメッセージボックスを閉じます (モーダルのメッセージループでタイマーが動く)。</summary>
-        private static T CloseMessageBoxes<T>(Func<T> action)
-        {
-            using (var timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                return action();
-            }
-        }
-
         [Fact]
         public void データベースがなければ作成して初期データを入れる()
         {
@@ -109,7 +92,7 @@ namespace CostManager.Tests.DatabaseTests
             DBManagerDialog.BackupDatabase(zdb);
             SetSupplier(3, "変更後");
 
-            Assert.Equal(1, CloseMessageBoxes(() => DBManagerDialog.RestoreDatabase(zdb)));
+            Assert.Equal(1, Modal.Run(() => DBManagerDialog.RestoreDatabase(zdb)));
             Assert.Equal("変更後", QueryMstSupplier.Single(3).SupplierName);
             SetDBVersion("1.1");
         }
