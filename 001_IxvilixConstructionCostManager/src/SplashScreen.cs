@@ -48,10 +48,11 @@ namespace Ixvilix.Construction.CostManager
         {
             SplashScreen form = new SplashScreen(false);
             form.Show();
-            // The message loop has not started yet at start-up, so the window is painted here at
-            // once. The timer ticks once messages are pumped (the licence message box or the main
-            // window), and the form disposes itself when it closes.
-            form.Refresh();
+            // The message loop has not started yet at start-up, so pending messages are handled
+            // here once to paint the window now. The timer ticks once messages are pumped again
+            // (the licence message box or the main window), and the form disposes itself when it
+            // closes.
+            Application.DoEvents();
         }
 
         /// <summary>
