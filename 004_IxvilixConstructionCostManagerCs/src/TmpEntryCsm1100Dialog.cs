@@ -1,1 +1,0 @@
-namespace Ixvilix.Construction.CostManager.CsmUnit1010 { public class EntryCsm1100Dialog : Ixvilix.Construction.Windows.Controls.SfcForm { public EntryCsm1100Dialog(Ixvilix.Construction.Windows.Controls.SfcForm f, int id) {} } }
