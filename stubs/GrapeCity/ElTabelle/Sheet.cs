@@ -485,7 +485,7 @@ namespace GrapeCity.Win.ElTabelle
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
                 if (cell != null && cell.Caption != null)
                 {
-                    TextRenderer.DrawText(e.Graphics, cell.Caption, this.Font, rect, fore, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                    TextRenderer.DrawText(e.Graphics, cell.Caption, this.Font, rect, fore, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
                 }
             }
         }
