@@ -344,13 +344,13 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                         // the cumulative totals in the plain chart.
                         if (month == outputColumn - 1 || month == monthColumn - 1)
                         {
-                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsLast = delegate (TrnCsm0210 row) { return row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
-                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
+                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsLast = delegate (TrnCsm0210 row) { return row.ExpenseID == lstSubExpenseItem.ExpenseID && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
+                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.ExpenseID == lstSubExpenseItem.ExpenseID && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
                         }
                         else
                         {
-                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsNotLast = delegate (TrnCsm0210 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
-                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsNotLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.SummaryMonth < targetMonth && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
+                            stackBudget = SfcMath.GetSummary(trnCsm0210List.Where(trnCsm0210IsNotLast = delegate (TrnCsm0210 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth && row.ExpenseID == lstSubExpenseItem.ExpenseID && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.BudgetAmount));     // 予算
+                            stackResult = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyList.Where(viwCsm1100SubExpenseMonthlyIsNotLast = delegate (ViwCsm1100SubExpenseMonthly row) { return row.SummaryMonth < targetMonth && row.ExpenseID == lstSubExpenseItem.ExpenseID && row.SubExpenseID == lstSubExpenseItem.SubExpenseID; }).Select(row => row.SumAmount));     // 実績
                         }
 
                         // Stack rows are shifted one column right because column 0 holds the

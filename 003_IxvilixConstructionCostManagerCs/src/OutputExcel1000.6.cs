@@ -241,7 +241,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             object[,] ary4 = new object[3, MonthIndex * 5];
 
             //予算列の作成
-            ary3[0, MonthIndex] = list0200.SingleOrDefault(row => row.SubExpenseID == subExpenseID).SubExpenseAmount;
+            ary3[0, MonthIndex] = list0200.SingleOrDefault(row => row.ExpenseID == expenseID && row.SubExpenseID == subExpenseID).SubExpenseAmount;
             ary3[1, MonthIndex] = null;
             // Sums the monthly actuals for the chosen item; when no sub-expense is selected, the
             // rows with SubExpenseID -1 under the expense are used instead.
@@ -262,12 +262,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
                 decimal? con1 = null;
                 decimal? con2 = null;
-                // The last column takes the same filter repeated twice; OR-ing the same conditions
-                // again gives the same rows, so the value matches the other columns.
+                // The last column takes the totals over all months; the other columns take the
+                // months before their own, as page 1140 does.
                 if (dbColumnNo == MonthIndex - 1 || dbColumnNo == colCount - 1)
                 {
                     // 選択科目の予算明細を集計し、準用する
-                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.SubExpenseID == subExpenseID)
+                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID)
                                                       .Select(row2 => row2.BudgetAmount));
                     con2 = SfcMath.GetSummary(listMonthly.Where(row2 =>
                                                                 row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID || row2.ExpenseID == expenseID &&
@@ -278,10 +278,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
                 else
                 {
-                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.SubExpenseID == subExpenseID)
+                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID
+                                                      && SfcDateTime.GetMonthStartDate(rowFile.ConstructionPeriodStart, row2.FiscalMonth - 1) < targetMonth)
                                                       .Select(row2 => row2.BudgetAmount));
-                    con2 = SfcMath.GetSummary(listMonthly.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID ||
-                                              row2.ExpenseID == expenseID && (subExpenseID == null && row2.SubExpenseID == -1))
+                    con2 = SfcMath.GetSummary(listMonthly.Where(row2 => (row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID ||
+                                              row2.ExpenseID == expenseID && (subExpenseID == null && row2.SubExpenseID == -1)) && row2.SummaryMonth < targetMonth)
                                                                             .Select(row2 => row2.SumAmount));
                 }
 
