@@ -149,5 +149,58 @@ namespace CostManager.Tests.Entry1100
             });
             Assert.Equal(new decimal?[] { 3000m, 7000m, 2500m }, results);
         }
+
+        /// <summary>元帳の明細 (行番号:仕入先:細目:金額) を登録順で読みます。</summary>
+        private static string[] Lines(int fileID)
+        {
+            return QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, fileID, null, null, null, null)
+                .Select(r => r.RowIndex + ":" + r.SupplierID + ":" + r.Summary + ":" + r.Amount.Value.ToString("0")).ToArray();
+        }
+
+        /// <summary>工事に明細を登録します (前に保存した元帳)。</summary>
+        private static void AddLine(int fileID, int rowIndex, int? supplierID, string summary, decimal amount)
+        {
+            using (var dc = new AppDataContext())
+            {
+                TrnCsm1100 line = QueryTrnCsm1100.New(fileID, rowIndex);
+                line.SummaryDate = new DateTime(2024, 4, 5);
+                line.SupplierID = supplierID;
+                line.Summary = summary;
+                line.Amount = amount;
+                dc.InsertOnSubmit(line);
+                dc.SubmitChanges();
+            }
+        }
+
+        [Fact]
+        public void データ参照で他の工事の明細を仕入先ありとなしで複写する()
+        {
+            int sourceID = NewConstruction("複写元工事");
+            AddLine(sourceID, 1, 5, "生コン", 1000m);
+            AddLine(sourceID, 2, 6, "鉄筋", 2000m);
+            int fileID = NewConstruction("複写先工事");
+
+            OpenLedger(fileID, form =>
+            {
+                foreach (bool withSupplier in new[] { false, true })
+                {
+                    Modal.Run(() => Field<SfcButton>(form, "btnReference").PerformClick(), search =>
+                    {
+                        // 複写元の工事を工事検索から選ぶ
+                        Modal.Run(() => Field<SfcButton>(search, "btnSearchFile").PerformClick(), f => Pick<ViwCsmFile>(f, "sheDataList", "_fileList", r => r.FileID == sourceID));
+                        var grid = Field<SfcSheet>(search, "sheItemList").Controls.OfType<DataGridView>().Single();
+                        // 仕入先なしは 2 行とも、仕入先ありは 2 行目だけ
+                        grid.ClearSelection();
+                        grid.Rows[1].Selected = true;
+                        grid.Rows[0].Selected = !withSupplier;
+                        Field<SelriniaCheckBox>(search, "chkCopyWithSupplier").Value = withSupplier ? 1 : 0;
+                        Field<SfcButton>(search, "btnOK").PerformClick();
+                    });
+                }
+                Field<SfcButton>(form, "btnOK").PerformClick();
+            });
+
+            Assert.Equal(new[] { "1::生コン:1000", "2::鉄筋:2000", "3:6:鉄筋:2000" }, Lines(fileID));
+        }
     }
 }
