@@ -564,6 +564,10 @@ namespace GrapeCity.Win.ElTabelle
                     return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number) ? (object)number : _values[mrow][column];
                 case CellType.Date:
                     return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? (object)date : _values[mrow][column];
+                case CellType.Combo:
+                    // 表示 (Content) の一致する項目の値
+                    var item = (GetEditor(mrow, column) as SuperiorComboEditor)?.Items.FirstOrDefault(i => Convert.ToString(i.Content) == text);
+                    return item != null ? item.Value : _values[mrow][column];
                 default:
                     return text;
             }

@@ -127,17 +127,19 @@ namespace CostManager.Tests.Entry1100
                 Modal.Run(() => Field<SfcButton>(form, "btnSearchItemSummary").PerformClick(), f => Pick<MstSummary>(f, "sheMasterList", "_masterList", r => r.SummaryName == "型枠工"));
                 Type(sheet, 2, "SummaryDate", "2024/06/01");
                 Type(sheet, 2, "Summary", "足場");
+                Type(sheet, 2, "UnitName", "式");
                 Type(sheet, 2, "Amount", "2500");
+                Type(sheet, 2, "SubExpenseID", "型枠");
                 Field<SfcButton>(form, "btnOK").PerformClick();
             });
 
             var lines = QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, fileID, null, null, null, null);
-            Assert.Equal(new[] { "1:5:生コン:::3000", "2:6:型枠工:m2:1:7000", "3::足場:::2500" },
+            Assert.Equal(new[] { "1:5:生コン:::3000", "2:6:型枠工:m2:1:7000", "3::足場:式:1:2500" },
                 lines.Select(r => r.RowIndex + ":" + r.SupplierID + ":" + r.Summary + ":" + r.UnitName + ":" + r.SubExpenseID + ":" + r.Amount.Value.ToString("0")));
             // 入力した細目は細目マスタに登録される
-            Assert.True(QueryMstSummary.Any("足場", null, null, null));
+            Assert.True(QueryMstSummary.Any("足場", "式", null, 1));
             Assert.Equal(new[] { 3000m, 7000m, 2500m }, QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.File, new List<int> { fileID }, null).Select(r => r.SumAmount.Value));
-            Assert.Equal(new[] { 7000m }, QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File, new List<int> { fileID }, null).Where(r => r.SubExpenseID == 1).Select(r => r.SumAmount.Value));
+            Assert.Equal(new[] { 7000m, 2500m }, QueryViwCsm1100SubExpenseMonthly.ToList(QueryViwCsm1100SubExpenseMonthly.SortType.File, new List<int> { fileID }, null).Where(r => r.SubExpenseID == 1).Select(r => r.SumAmount.Value));
 
             // 工事台帳・計画 (編集) の月別計画の実績
             decimal?[] results = null;
@@ -163,7 +165,7 @@ namespace CostManager.Tests.Entry1100
             using (var dc = new AppDataContext())
             {
                 TrnCsm1100 line = QueryTrnCsm1100.New(fileID, rowIndex);
-                line.SummaryDate = new DateTime(2024, 4, 5);
+                line.SummaryDate = new DateTime(2024, 4, 5 + rowIndex);
                 line.SupplierID = supplierID;
                 line.Summary = summary;
                 line.Amount = amount;
@@ -201,6 +203,70 @@ namespace CostManager.Tests.Entry1100
             });
 
             Assert.Equal(new[] { "1::生コン:1000", "2::鉄筋:2000", "3:6:鉄筋:2000" }, Lines(fileID));
+        }
+
+        [Fact]
+        public void 日付のない明細と仕入先マスタにない仕入先は保存しない()
+        {
+            int fileID = NewConstruction("保存検査工事");
+            var messages = new List<string>();
+            Action<Form> answerMessage = box =>
+            {
+                messages.Add(Field<string>(box, "msgbox_text"));
+                box.Close();
+            };
+
+            OpenLedger(fileID, form =>
+            {
+                var sheet = Field<SfcSheet>(form, "sheItemList");
+                Type(sheet, 0, "Summary", "生コン");
+                Modal.Run(() => Field<SfcButton>(form, "btnOK").PerformClick(), answerMessage);
+                Type(sheet, 0, "SummaryDate", "2024/04/10");
+                Type(sheet, 0, "SupplierID", "999");
+                Modal.Run(() => Field<SfcButton>(form, "btnOK").PerformClick(), answerMessage);
+                // 画面は開いたまま。キャンセルで閉じ、保存の確認に「いいえ」
+                Modal.Run(() => Field<SfcButton>(form, "btnCancel").PerformClick(), Modal.Answer(DialogResult.No));
+            });
+
+            Assert.Equal(new[] { "日付が入力されていません。", "仕入先コードが仕入先マスタに存在しません。" }, messages);
+            Assert.Empty(Lines(fileID));
+        }
+
+        [Fact]
+        public void 工事元帳印刷は明細を1210のシートに書いて表計算で開く()
+        {
+            int fileID = NewConstruction("印刷工事");
+            AddLine(fileID, 1, 5, "生コン", 1000m);
+            AddLine(fileID, 2, null, "鉄筋", 2000m);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "csm-entry1100-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            AppSettings.ProFile.Excel.OutputFolderPath = folder;
+
+            string log = System.IO.Path.Combine(folder, "excel.log");
+            // 表計算プログラムの代替 (開いたブックを記録する)
+            Environment.SetEnvironmentVariable("CSM_EXCEL_APP", System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin/excel-standin")));
+            Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", log);
+
+            // 保存先は既定 (出力フォルダーの「工事元帳_ 工事名.xlsx」) のまま「保存」
+            OpenLedger(fileID, form =>
+            {
+                Modal.Run(() => Field<SfcButton>(form, "btnOutputExcel").PerformClick(), save => ((Button)save.AcceptButton).PerformClick());
+                form.Close();
+            });
+
+            string path = System.IO.Path.Combine(folder, "工事元帳_ 印刷工事.xlsx");
+            using (var package = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(path)))
+            {
+                var sheet = package.Workbook.Worksheets.Single();
+                Assert.Equal("工事元帳", sheet.Name);
+                Assert.Equal(new object[] { "田中商店", "生コン", 1000.0, null, "鉄筋", 2000.0, 3000.0 },
+                    new[] { "B7", "C7", "G7", "B8", "C8", "G8", "G9" }.Select(cell => sheet.Cells[cell].Value is decimal ? (object)(double)(decimal)sheet.Cells[cell].Value : sheet.Cells[cell].Value));
+            }
+            for (int wait = 0; wait < 50 && !System.IO.File.Exists(log); wait++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.StartsWith(path, System.IO.File.ReadAllText(log));
         }
     }
 }
