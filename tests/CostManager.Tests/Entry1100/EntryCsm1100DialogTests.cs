@@ -15,7 +15,7 @@ namespace CostManager.Tests.Entry1100
     /// 工事元帳入力 (EntryCsm1100Dialog): 工事台帳一覧 (unit 1010) の「工事元帳入力」から開き、利用者と同じ操作で明細を入力・複写・保存します。
     /// </summary>
     [Collection(DatabaseFixture.Collection)]
-    public class EntryCsm1100DialogTests : IClassFixture<DatabaseFixture>
+    public class EntryCsm1100DialogTests : IClassFixture<DatabaseFixture>, IDisposable
     {
         private readonly SfcForm _mainForm;
         private readonly AppUnitFrame1010 _unit;
@@ -47,6 +47,12 @@ namespace CostManager.Tests.Entry1100
             _unit = new AppUnitFrame1010(_mainForm);
             _unit.Open(_mainForm);
             _mainForm.Show();
+        }
+
+        public void Dispose()
+        {
+            _mainForm.Close();
+            _mainForm.Dispose();
         }
 
         /// <summary>工期 2024/4〜6 の工事台帳 (月別計画つき) を作ります。</summary>
@@ -86,7 +92,7 @@ namespace CostManager.Tests.Entry1100
             Assert.True(grid.EndEdit());
         }
 
-        /// <summary>一覧で工事を選び「工事元帳入力」を押し、開いた画面で work を行います。</summary>
+        /// <summary>一覧で工事を選び「工事元帳入力」を押し、開いた画面で answer を行います (answer の中の失敗はテストの失敗にします)。</summary>
         private void OpenLedger(int fileID, Action<Form> answer)
         {
             Field<SfcButton>(_unit, "btnSearch").PerformClick();
@@ -95,7 +101,15 @@ namespace CostManager.Tests.Entry1100
             Exception error = null;
             Modal.Run(() => Field<SfcButton>(_unit, "btnOpenEntry1100").PerformClick(), form =>
             {
-                try { answer(form); } catch (Exception ex) { error = error ?? ex; form.Close(); }
+                try
+                {
+                    answer(form);
+                }
+                catch (Exception ex)
+                {
+                    error = error ?? ex;
+                    form.Close();
+                }
             });
             if (error != null) throw new Exception("answer", error);
         }
@@ -105,6 +119,28 @@ namespace CostManager.Tests.Entry1100
         {
             Field<SfcSheet>(form, sheet).ActiveMRowIndex = Field<List<T>>(form, list).FindIndex(r => match(r));
             Field<SfcButton>(form, "btnOK").PerformClick();
+        }
+
+        /// <summary>元帳の明細 (行番号:仕入先:細目:単位:科目:金額) を登録順で読みます。</summary>
+        private static string[] Lines(int fileID)
+        {
+            return QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, fileID, null, null, null, null)
+                .Select(r => r.RowIndex + ":" + r.SupplierID + ":" + r.Summary + ":" + r.UnitName + ":" + r.SubExpenseID + ":" + r.Amount.Value.ToString("0")).ToArray();
+        }
+
+        /// <summary>工事に明細を登録します (前に保存した元帳)。</summary>
+        private static void AddLine(int fileID, int rowIndex, int? supplierID, string summary, decimal amount)
+        {
+            using (var dc = new AppDataContext())
+            {
+                TrnCsm1100 line = QueryTrnCsm1100.New(fileID, rowIndex);
+                line.SummaryDate = new DateTime(2024, 4, 5 + rowIndex);
+                line.SupplierID = supplierID;
+                line.Summary = summary;
+                line.Amount = amount;
+                dc.InsertOnSubmit(line);
+                dc.SubmitChanges();
+            }
         }
 
         [Fact]
@@ -133,9 +169,7 @@ namespace CostManager.Tests.Entry1100
                 Field<SfcButton>(form, "btnOK").PerformClick();
             });
 
-            var lines = QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, fileID, null, null, null, null);
-            Assert.Equal(new[] { "1:5:生コン:::3000", "2:6:型枠工:m2:1:7000", "3::足場:式:1:2500" },
-                lines.Select(r => r.RowIndex + ":" + r.SupplierID + ":" + r.Summary + ":" + r.UnitName + ":" + r.SubExpenseID + ":" + r.Amount.Value.ToString("0")));
+            Assert.Equal(new[] { "1:5:生コン:::3000", "2:6:型枠工:m2:1:7000", "3::足場:式:1:2500" }, Lines(fileID));
             // 入力した細目は細目マスタに登録される
             Assert.True(QueryMstSummary.Any("足場", "式", null, 1));
             Assert.Equal(new[] { 3000m, 7000m, 2500m }, QueryViwCsm1100SumMonthly.ToList(QueryViwCsm1100SumMonthly.SortType.File, new List<int> { fileID }, null).Select(r => r.SumAmount.Value));
@@ -150,28 +184,6 @@ namespace CostManager.Tests.Entry1100
                 form.Close();
             });
             Assert.Equal(new decimal?[] { 3000m, 7000m, 2500m }, results);
-        }
-
-        /// <summary>元帳の明細 (行番号:仕入先:細目:金額) を登録順で読みます。</summary>
-        private static string[] Lines(int fileID)
-        {
-            return QueryTrnCsm1100.ToList(QueryTrnCsm1100.SortType.RowIndex, fileID, null, null, null, null)
-                .Select(r => r.RowIndex + ":" + r.SupplierID + ":" + r.Summary + ":" + r.Amount.Value.ToString("0")).ToArray();
-        }
-
-        /// <summary>工事に明細を登録します (前に保存した元帳)。</summary>
-        private static void AddLine(int fileID, int rowIndex, int? supplierID, string summary, decimal amount)
-        {
-            using (var dc = new AppDataContext())
-            {
-                TrnCsm1100 line = QueryTrnCsm1100.New(fileID, rowIndex);
-                line.SummaryDate = new DateTime(2024, 4, 5 + rowIndex);
-                line.SupplierID = supplierID;
-                line.Summary = summary;
-                line.Amount = amount;
-                dc.InsertOnSubmit(line);
-                dc.SubmitChanges();
-            }
         }
 
         [Fact]
@@ -202,7 +214,7 @@ namespace CostManager.Tests.Entry1100
                 Field<SfcButton>(form, "btnOK").PerformClick();
             });
 
-            Assert.Equal(new[] { "1::生コン:1000", "2::鉄筋:2000", "3:6:鉄筋:2000" }, Lines(fileID));
+            Assert.Equal(new[] { "1::生コン:::1000", "2::鉄筋:::2000", "3:6:鉄筋:::2000" }, Lines(fileID));
         }
 
         [Fact]
@@ -267,6 +279,8 @@ namespace CostManager.Tests.Entry1100
                 System.Threading.Thread.Sleep(100);
             }
             Assert.StartsWith(path, System.IO.File.ReadAllText(log));
+            Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", null);
+            System.IO.Directory.Delete(folder, true);
         }
     }
 }
