@@ -34,9 +34,8 @@ namespace Ixvilix.Construction.CostManager
             }
             else
             {
-                // スプラッシュ: 閉じるボタンは出さず、タイマーで閉じる
+                // スプラッシュ: 閉じるボタンは出さず、タイマーで閉じる (タイマーは ShowSplash で開始)
                 this.btnClose.Visible = false;
-                this.tmrClose.Enabled = true;
             }
         }
 
@@ -48,6 +47,9 @@ namespace Ixvilix.Construction.CostManager
         {
             SplashScreen form = new SplashScreen(false);
             form.Show();
+            // Mono starts a timer only on a thread that already has a window, so it is started
+            // after Show.
+            form.tmrClose.Enabled = true;
             // The message loop has not started yet at start-up, so the window is painted here at
             // once. The timer ticks once messages are pumped (the licence message box or the main
             // window), and the form disposes itself when it closes.
