@@ -88,7 +88,7 @@ namespace Ixvilix.Construction.CostManager
         {
             // Holding Ctrl at start-up opens the restore dialog before the splash, version read
             // and licence check, so a database can be restored before the app reads its version.
-            if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) == System.Windows.Forms.Keys.Control)
+            if ((SfcKeyboard.ModifierKeys & System.Windows.Forms.Keys.Control) == System.Windows.Forms.Keys.Control)
             {
                 // データベースのバックアップ・リストア
                 using (DBManagerDialog dlg = new DBManagerDialog(DBManageMode.Restore))
@@ -184,7 +184,7 @@ namespace Ixvilix.Construction.CostManager
             bool result = false;
             // Holding Shift at start-up skips the duplicate check, so a second copy can be started
             // on purpose.
-            if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != System.Windows.Forms.Keys.Shift)
+            if ((SfcKeyboard.ModifierKeys & System.Windows.Forms.Keys.Shift) != System.Windows.Forms.Keys.Shift)
             {
                 if (SfcDiagnostics.IsProcessDuplicate())
                 {
