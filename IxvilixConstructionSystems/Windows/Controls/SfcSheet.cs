@@ -11,6 +11,15 @@ namespace Ixvilix.Construction.Windows.Controls
     public class SfcSheet : Sheet
     {
         /// <summary>
+        /// シートを作成する<br />
+        /// [説　　明] 利用者がセルの値を変えたことを、他の入力コントロールと同じくフォーム (フレーム) の ControlsModified に記録する<br />
+        /// </summary>
+        public SfcSheet()
+        {
+            this.ValueModified += (sender, e) => SfcForm.SetControlsModified(this);
+        }
+
+        /// <summary>
         /// シートを初期化する<br />
         /// [説　　明] レイアウト (Data) を設定した後に呼ぶ<br />
         /// </summary>
