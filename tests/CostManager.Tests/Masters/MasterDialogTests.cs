@@ -166,6 +166,8 @@ namespace CostManager.Tests.Masters
             string folder = Path.Combine(Path.GetTempPath(), "csm-masters-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string log = Path.Combine(folder, "excel.log");
+            string excelApp = Environment.GetEnvironmentVariable("CSM_EXCEL_APP");
+            string excelLog = Environment.GetEnvironmentVariable("CSM_EXCEL_LOG");
             Environment.SetEnvironmentVariable("CSM_EXCEL_APP", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin/excel-standin")));
             Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", log);
             AppSettings.ProFile.Excel.OutputFolderPath = folder;
@@ -199,6 +201,8 @@ namespace CostManager.Tests.Masters
                 Thread.Sleep(100);
             }
             Assert.StartsWith(path, File.ReadAllText(log));
+            Environment.SetEnvironmentVariable("CSM_EXCEL_APP", excelApp);
+            Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", excelLog);
             Directory.Delete(folder, true);
         }
 
