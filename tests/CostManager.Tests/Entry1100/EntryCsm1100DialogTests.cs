@@ -280,7 +280,7 @@ namespace CostManager.Tests.Entry1100
             }
             Assert.StartsWith(path, System.IO.File.ReadAllText(log));
             Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", null);
-            System.IO.Directory.Delete(folder, true);
+            // 保存ダイアログが最後に開いたフォルダーは消さない (Mono では同じプロセスの次のファイルダイアログが止まる)
         }
     }
 }

@@ -203,7 +203,7 @@ namespace CostManager.Tests.Masters
             Assert.StartsWith(path, File.ReadAllText(log));
             Environment.SetEnvironmentVariable("CSM_EXCEL_APP", excelApp);
             Environment.SetEnvironmentVariable("CSM_EXCEL_LOG", excelLog);
-            Directory.Delete(folder, true);
+            // 保存ダイアログが最後に開いたフォルダーは消さない (Mono では同じプロセスの次のファイルダイアログが止まる)
         }
 
         [Fact]
