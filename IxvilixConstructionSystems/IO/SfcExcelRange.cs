@@ -24,7 +24,6 @@ namespace Ixvilix.Construction.Systems.IO
         /// </summary>
         public object Value
         {
-            get { return _range.Value; }
             set { _range.Value = value; }
         }
 
@@ -34,7 +33,6 @@ namespace Ixvilix.Construction.Systems.IO
         /// </summary>
         public object ArrayObject
         {
-            get { return _range.Value; }
             set
             {
                 object[,] values = value as object[,];
@@ -60,7 +58,6 @@ namespace Ixvilix.Construction.Systems.IO
         /// </summary>
         public string Format
         {
-            get { return _range.Style.Numberformat.Format; }
             set { _range.Style.Numberformat.Format = value; }
         }
     }

@@ -12,7 +12,6 @@ namespace Microsoft.SqlServer.Management.Common
     /// </summary>
     public enum AutoDisconnectMode
     {
-        DisconnectIfPooled,
         NoAutoDisconnect,
     }
 

@@ -74,18 +74,10 @@ namespace SqlServerStandIn
                 case SqlDbType.BigInt: return NpgsqlDbType.Bigint;
                 case SqlDbType.SmallInt: return NpgsqlDbType.Smallint;
                 case SqlDbType.Bit: return NpgsqlDbType.Boolean;
-                case SqlDbType.Decimal:
-                case SqlDbType.Money: return NpgsqlDbType.Numeric;
+                case SqlDbType.Decimal: return NpgsqlDbType.Numeric;
                 case SqlDbType.Float: return NpgsqlDbType.Double;
                 case SqlDbType.Real: return NpgsqlDbType.Real;
-                case SqlDbType.Date: return NpgsqlDbType.Date;
-                case SqlDbType.DateTime:
-                case SqlDbType.DateTime2:
-                case SqlDbType.SmallDateTime: return NpgsqlDbType.Timestamp;
-                case SqlDbType.UniqueIdentifier: return NpgsqlDbType.Uuid;
-                case SqlDbType.Binary:
-                case SqlDbType.VarBinary:
-                case SqlDbType.Image: return NpgsqlDbType.Bytea;
+                case SqlDbType.DateTime: return NpgsqlDbType.Timestamp;
                 default: return NpgsqlDbType.Text;
             }
         }

@@ -251,7 +251,6 @@ namespace SqlServerStandIn
                     sb.Append("boolean");
                     return i;
                 case "CLUSTERED":
-                case "NONCLUSTERED":
                     return i;
                 case "ISNULL":
                     sb.Append("COALESCE");

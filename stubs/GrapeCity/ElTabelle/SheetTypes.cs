@@ -13,12 +13,10 @@ namespace GrapeCity.Win.ElTabelle
         {
             this.MRow = mrow;
             this.Column = column;
-            this.Row = row;
         }
 
         public int MRow { get; }
         public int Column { get; }
-        public int Row { get; }
     }
 
     /// <summary>

@@ -64,18 +64,6 @@ namespace GrapeCity.Win.Input
             _items.Insert(index, item);
         }
 
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            _items.RemoveAt(index);
-        }
-
-        protected override void SetItem(int index, ComboItem item)
-        {
-            base.SetItem(index, item);
-            _items[index] = item;
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();

@@ -7,7 +7,5 @@ namespace GrapeCity.Win
     /// </summary>
     public static class StandIn
     {
-        /// <summary>代替品の説明</summary>
-        public const string Description = "Stand-in for GrapeCity ElTabelle and InputMan";
     }
 }
