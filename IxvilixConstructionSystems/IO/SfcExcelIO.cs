@@ -1,7 +1,7 @@
 using System;
-using System.Configuration;
 using System.IO;
 
+using Ixvilix.Construction.Systems.Utility;
 using OfficeOpenXml;
 
 namespace Ixvilix.Construction.Systems.IO
@@ -28,11 +28,7 @@ namespace Ixvilix.Construction.Systems.IO
         /// </summary>
         public static string AppName
         {
-            get
-            {
-                string appName = Environment.GetEnvironmentVariable("CSM_EXCEL_APP");
-                return String.IsNullOrEmpty(appName) ? ConfigurationManager.AppSettings["ExcelApp"] : appName;
-            }
+            get { return SfcEnvironment.GetSetting("CSM_EXCEL_APP", "ExcelApp"); }
         }
 
         /// <summary>

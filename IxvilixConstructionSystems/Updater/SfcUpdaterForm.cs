@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,7 +32,7 @@ namespace Ixvilix.Construction.Systems.Updater
             string message;
             try
             {
-                XElement product = XDocument.Load(GetFeedLocation()).Root.Elements("Product")
+                XElement product = XDocument.Load(SfcEnvironment.GetSetting("CSM_UPDATE_FEED", "UpdateFeed")).Root.Elements("Product")
                     .First(item => (string)item.Attribute("Key") == productKey);
                 newestVersion = new Version((string)product.Attribute("Version"));
                 if (newestVersion > currentVersion)
@@ -96,15 +95,6 @@ namespace Ixvilix.Construction.Systems.Updater
         {
             SfcDiagnostics.OpenWithShell(_updateUrl);
             this.DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// 配信元の場所 (環境変数 CSM_UPDATE_FEED、なければ App.config の UpdateFeed)
-        /// </summary>
-        private static string GetFeedLocation()
-        {
-            string location = Environment.GetEnvironmentVariable("CSM_UPDATE_FEED");
-            return string.IsNullOrEmpty(location) ? ConfigurationManager.AppSettings["UpdateFeed"] : location;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Microsoft.Win32;
 
 namespace Ixvilix.Construction.Systems.Utility
@@ -33,6 +34,15 @@ namespace Ixvilix.Construction.Systems.Utility
                     return build >= 22000 ? SfcWindowsVersion.Win11 : SfcWindowsVersion.Win10;
                 }
             }
+        }
+
+        /// <summary>
+        /// 設定値 (環境変数 environmentVariable、なければ App.config の appSettings の key)
+        /// </summary>
+        internal static string GetSetting(string environmentVariable, string key)
+        {
+            string value = Environment.GetEnvironmentVariable(environmentVariable);
+            return string.IsNullOrEmpty(value) ? ConfigurationManager.AppSettings[key] : value;
         }
     }
 
