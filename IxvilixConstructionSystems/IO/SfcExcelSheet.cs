@@ -58,7 +58,6 @@ namespace Ixvilix.Construction.Systems.IO
         /// </summary>
         public string Name
         {
-            get { return _sheet.Name; }
             set
             {
                 string oldName = _sheet.Name;
