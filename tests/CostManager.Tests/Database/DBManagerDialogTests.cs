@@ -54,19 +54,6 @@ namespace CostManager.Tests.DatabaseTests
         }
 
         [Fact]
-        public void データベースがなければ作成して初期データを入れる()
-        {
-            AppDataContext.ClearPool();
-            new Database(DatabaseFixture.NewServer(), "master").ExecuteNonQuery("DROP DATABASE [" + AppSettings.ProFile.Database.DatabaseName + "]");
-
-            DBManagerDialog.CreateDatabase();
-
-            AppSettings.LoadSysSettings();
-            Assert.Equal(AppSettings.ProFile.Database.DatabaseName, AppSettings.GetSysSettingsValue<string>("Database", "DBName"));
-            Assert.Equal(1, AppSettings.GetSysFactory().FactoryID);
-        }
-
-        [Fact]
         public void バックアップして変更したあとリストアすると元の行に戻り更新スクリプトが流れる()
         {
             string zdb = Path.Combine(_folder, "backup.zdb");

@@ -1,6 +1,5 @@
 using System;
-using System.IO;
-using System.Text;
+using Ixvilix.Construction.CostManager;
 using Ixvilix.Construction.CostManager.CsmCommon;
 using Microsoft.SqlServer.Management.Smo;
 using Xunit;
@@ -12,7 +11,7 @@ namespace CostManager.Tests.DatabaseTests
     /// 使い方: テストクラスに [Collection(DatabaseFixture.Collection)] を付け、IClassFixture&lt;DatabaseFixture&gt; を受け取ります。
     /// 作成後は AppSettings.ProFile がそのデータベース (名前は CsmTest_ で始まる一意の名前、TargetFactoryID = 1) を指し、
     /// DBScript の初期データが入り、AppSettings.LoadSysSettings 済みです。クラスの終わりにデータベースを削除します。
-    /// データベースは DBManagerDialog.CreateDatabase と同じく、出力フォルダーの DBScript を SMO (の代替) で順に流して作ります。
+    /// データベースは DBManagerDialog.CreateDatabase が出力フォルダーの DBScript から作ります。
     /// 接続先は SQL Server の代替 (PostgreSQL): App.config の PostgresHost/PostgresPort/PostgresUser、環境変数 CSM_PG_* が優先。
     /// AppSettings は静的なので、データベースを使うテストクラスは同じコレクションに入れて順に実行します。
     /// </summary>
@@ -27,36 +26,13 @@ namespace CostManager.Tests.DatabaseTests
             profile.Database.DatabaseName = "CsmTest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             DatabaseName = profile.Database.DatabaseName;
             typeof(AppSettings).GetProperty("ProFile").SetValue(null, profile);
-            CreateDatabase();
+            DBManagerDialog.CreateDatabase();
             profile.Database.TargetFactoryID = 1;
             AppSettings.LoadSysSettings();
         }
 
         /// <summary>このフィクスチャのデータベース名</summary>
         public string DatabaseName { get; private set; }
-
-        /// <summary>DBScript の各スクリプトを DBManagerDialog.CreateDatabase と同じ順・同じ方法で流します。</summary>
-        public static void CreateDatabase()
-        {
-            var server = NewServer();
-            server.ConnectionContext.Connect();
-            AppDataContext.ClearPool();
-            new Database(server, AppSettings.ProFile.Database.DatabaseNameMaster)
-                .ExecuteNonQuery(AppSettings.ProFile.Database.GetCreateSqlString(ReadScript("CostManager_CreateDatabase.sql")));
-            AppDataContext.CheckExists();
-            var db = new Database(server, AppSettings.ProFile.Database.DatabaseName);
-            foreach (string name in new[] { "CreateFunction", "CreateTable", "CreateView", "InsertInitializeData" })
-            {
-                db.ExecuteNonQuery(ReadScript("CostManager_" + name + ".sql"));
-            }
-            server.ConnectionContext.Disconnect();
-        }
-
-        /// <summary>出力フォルダーの DBScript からスクリプトを読みます。</summary>
-        public static string ReadScript(string fileName)
-        {
-            return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBScript", fileName), Encoding.UTF8);
-        }
 
         /// <summary>DBManagerDialog.GetNewSmoServer と同じ設定の SMO サーバー</summary>
         public static Server NewServer()
