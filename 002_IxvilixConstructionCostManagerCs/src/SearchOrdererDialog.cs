@@ -143,13 +143,13 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         private void sheMasterList_Enter(object sender, EventArgs e)
         {
             AcceptButton = btnOK;
-            ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Accept;
+            ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Special;
         }
 
         private void sheMasterList_Leave(object sender, EventArgs e)
         {
             AcceptButton = null;
-            ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Ignore;
+            ProcessReturnKey = SfcForm.ProcessReturnKeyItem.Default;
         }
 
         private void sheMasterList_CellDoubleClick(object sender, GrapeCity.Win.ElTabelle.MClickEventArgs e)

@@ -121,7 +121,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         {
             // Enter confirms the selection only while the list has focus.
             this.AcceptButton = btnOK;
-            this.ProcessReturnKey = ProcessReturnKeyItem.Accept;
+            this.ProcessReturnKey = ProcessReturnKeyItem.Special;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         private void sheMasterList_Leave(object sender, EventArgs e)
         {
             this.AcceptButton = null;
-            this.ProcessReturnKey = ProcessReturnKeyItem.Ignore;
+            this.ProcessReturnKey = ProcessReturnKeyItem.Default;
         }
 
         /// <summary>

@@ -19,10 +19,6 @@ namespace Ixvilix.Construction.Windows.Controls
             Default = 0,
             /// <summary>Enter キーをフォームでは処理しません (AcceptButton やコントロールに渡します)。</summary>
             Special = 1,
-            /// <summary>Special と同じです。</summary>
-            Accept = Special,
-            /// <summary>Default と同じです。</summary>
-            Ignore = Default,
         }
 
         /// <summary>Enter キーの処理方法</summary>
