@@ -1303,7 +1303,7 @@ namespace Ixvilix.Construction.CostManager
             this.cboDefaultRegisterType.Size = new System.Drawing.Size(168, 24);
             this.cboDefaultRegisterType.TabIndex = 1;
             this.cboDefaultRegisterType.Value = "1";
-            this.cboDefaultRegisterType.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Integer;
+            this.cboDefaultRegisterType.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Int32;
             // 
             // numDefaultGrossMargin
             // 

@@ -306,7 +306,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			this.cboStatus.Size = new System.Drawing.Size(64, 28);
 			this.cboStatus.TabIndex = 1;
 			this.cboStatus.Value = "1";
-			this.cboStatus.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.CommandCode;
+			this.cboStatus.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Int32;
 			// 
 			// cboRegisterType
 			// 
@@ -325,7 +325,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			this.cboRegisterType.Size = new System.Drawing.Size(168, 24);
 			this.cboRegisterType.TabIndex = 28;
 			this.cboRegisterType.Value = "1";
-			this.cboRegisterType.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.CommandCode;
+			this.cboRegisterType.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Int32;
 			this.cboRegisterType.Leave += new System.EventHandler(this.sfcControle_Leave);
 			this.cboRegisterType.ValueModified += new System.EventHandler(this.control_ValueModified);
 			// 

@@ -612,7 +612,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             this.cboOrdererTypeID.TabIndex = 5;
             this.cboOrdererTypeID.TextHAlign = GrapeCity.Win.Input.AlignHorizontal.Right;
             this.cboOrdererTypeID.Value = 99;
-            this.cboOrdererTypeID.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.InputData;
+            this.cboOrdererTypeID.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Int32;
             this.cboOrdererTypeID.ValueModified += new System.EventHandler(this.control_ValueModified);
             // 
             // sfcLabel3

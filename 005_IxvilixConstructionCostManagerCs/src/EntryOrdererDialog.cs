@@ -568,7 +568,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             this.cboOrdererTypeID.TabIndex = 9;
             this.cboOrdererTypeID.TextHAlign = GrapeCity.Win.Input.AlignHorizontal.Right;
             this.cboOrdererTypeID.Value = 99;
-            this.cboOrdererTypeID.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.INT;
+            this.cboOrdererTypeID.ValueType = Ixvilix.Construction.Windows.Controls.SfcComboBox.ValueTypeItem.Int32;
             this.cboOrdererTypeID.ValueModified += new System.EventHandler(this.control_ValueModified);
             // 
             // EntryOrdererDialog

@@ -23,14 +23,6 @@ namespace Ixvilix.Construction.Windows.Controls
             Object = 0,
             /// <summary>値を整数 (int) に変換して返します。</summary>
             Int32 = 1,
-            /// <summary>Int32 と同じです。</summary>
-            INT = Int32,
-            /// <summary>Int32 と同じです。</summary>
-            Integer = Int32,
-            /// <summary>Int32 と同じです。</summary>
-            InputData = Int32,
-            /// <summary>Int32 と同じです。</summary>
-            CommandCode = Int32,
         }
 
         private object _committedValue;
