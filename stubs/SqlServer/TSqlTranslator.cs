@@ -1,5 +1,5 @@
-// 代替品: SQL Server の T-SQL 処理系の代わり。この程序が SQL Server へ送る T-SQL (LINQ to SQL の SQL Server 2008 方言、
-// DBScript のスクリプト、BACKUP / RESTORE) を PostgreSQL の SQL にする。扱うのはこの程序が実際に送る形だけ。
+// 代替品: SQL Server の T-SQL 処理系の代わり。このプログラムが SQL Server へ送る T-SQL (LINQ to SQL の SQL Server 2008 方言、
+// DBScript のスクリプト、BACKUP / RESTORE) を PostgreSQL の SQL にする。扱うのはこのプログラムが実際に送る形だけ。
 // 名前: [角括弧] の名前は小文字の "引用名" に、括弧なしの名前はそのまま (PostgreSQL が小文字にたたむ) にして、どちらも同じ名前になる。
 // データベース名だけは大文字小文字を保って引用する (接続文字列の Initial Catalog と同じ名前)。
 using System;
