@@ -66,6 +66,7 @@ namespace GrapeCity.Win.ElTabelle
             _grid.CellValuePushed += Grid_CellValuePushed;
             _grid.CellFormatting += Grid_CellFormatting;
             _grid.CellBeginEdit += Grid_CellBeginEdit;
+            _grid.EditingControlShowing += Grid_EditingControlShowing;
             _grid.CurrentCellChanged += Grid_CurrentCellChanged;
             _grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
             _grid.CellDoubleClick += Grid_CellDoubleClick;
@@ -383,9 +384,13 @@ namespace GrapeCity.Win.ElTabelle
                 {
                     gridColumn = new DataGridViewCheckBoxColumn { ValueType = typeof(bool) };
                 }
+                else if (column.CellType == CellType.Combo)
+                {
+                    gridColumn = new DataGridViewColumn(new ComboCell());
+                }
                 else
                 {
-                    gridColumn = new DataGridViewTextBoxColumn();
+                    gridColumn = new DataGridViewColumn(new TextCell());
                 }
                 gridColumn.Name = column.Key;
                 gridColumn.HeaderText = column.Caption;
@@ -578,6 +583,16 @@ namespace GrapeCity.Win.ElTabelle
             e.Cancel = !IsEditable(e.RowIndex, e.ColumnIndex);
         }
 
+        /// <summary>文字列のセルは InputLength (0 は無制限) までしか入力させない</summary>
+        private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            int length = TemplateCells[_grid.CurrentCell.ColumnIndex].InputLength;
+            if (e.Control is TextBox && length > 0)
+            {
+                ((TextBox)e.Control).MaxLength = length;
+            }
+        }
+
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
             if (_grid.CurrentCell != null)
@@ -653,6 +668,40 @@ namespace GrapeCity.Win.ElTabelle
             _activeMRow = mrow;
             _activeColumn = column;
             SyncCurrentCell();
+        }
+
+        /// <summary>
+        /// 文字列のセル。入力をそのまま返す (型へは ParseInput が直す。セルが持つ値の型へは変換しない)
+        /// </summary>
+        private class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return formattedValue;
+            }
+        }
+
+        /// <summary>
+        /// コンボのセル。ドロップダウンにセルのエディタの項目の表示 (Content) を並べ、選んだ表示をそのまま返す
+        /// (値へは ParseInput が直す。セルが持つ値の型へは変換しない)。
+        /// 項目は基底の Items を通さずに置く (Mono の Items はフォームの BindingContext を作らせ、編集を終わらせるため)
+        /// </summary>
+        private class ComboCell : DataGridViewComboBoxCell
+        {
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                var editor = ((Sheet)this.DataGridView.Parent).GetEditor(rowIndex, this.ColumnIndex) as SuperiorComboEditor;
+                var combo = (ComboBox)this.DataGridView.EditingControl;
+                combo.DropDownStyle = ComboBoxStyle.DropDownList;
+                combo.Items.Clear();
+                combo.Items.AddRange(editor.Items.Select(i => (object)Convert.ToString(i.Content)).ToArray());
+                combo.SelectedItem = initialFormattedValue;
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return formattedValue;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
 using GrapeCity.Win.ElTabelle;
 using GrapeCity.Win.ElTabelle.Editors;
 using Ixvilix.Construction.Windows.Controls;
@@ -12,7 +14,7 @@ namespace CostManager.Tests.Grid
     /// </summary>
     public class SheetTests
     {
-        private const string Layout = "# 月別計画\r\nMonth|年月|80|Date|yyyy/MM\r\n\r\nBudgetAmount|予算|100|Number|###,###,##0\r\nUnit||20|Label\r\nSubExpenseID|科目|120|Combo\r\nChecked||30|Check";
+        private const string Layout = "# 月別計画\r\nMonth|年月|80|Date|yyyy/MM\r\n\r\nBudgetAmount|予算|100|Number|###,###,##0\r\nUnit||20|Label\r\nSubExpenseID|科目|120|Combo\r\nChecked||30|Check\r\nUnitName|単位|60|Text";
 
         private static SfcSheet CreateSheet(int mrows)
         {
@@ -28,7 +30,7 @@ namespace CostManager.Tests.Grid
         {
             var sheet = CreateSheet(1);
 
-            Assert.Equal(5, sheet.MaxColumns);
+            Assert.Equal(6, sheet.MaxColumns);
             Assert.Equal("予算", sheet.ColumnHeaders[1, 0].Caption);
             Assert.Equal("SubExpenseID", sheet[new MPosition(0, 3, 0)].Key);
         }
@@ -94,6 +96,46 @@ namespace CostManager.Tests.Grid
             Assert.False(sheet.TCells["Unit"].CanActivate);
             Assert.True(sheet.TCells["BudgetAmount"].CanActivate);
             Assert.Equal(1, combo.Items[0].Value);
+        }
+
+        [Fact]
+        public void Edit_OverHeldValues_ComboTakesPickedItem_NumberTakesGroupedDigits_TextStopsAtInputLength()
+        {
+            using (var form = new Form())
+            {
+                var sheet = CreateSheet(1);
+                var combo = (SuperiorComboEditor)sheet[0, "SubExpenseID"].Editor;
+                combo.Items.Add(new ComboItem { Content = "材料費", Value = "1" });
+                combo.Items.Add(new ComboItem { Content = "労務費", Value = "2" });
+                sheet.InitializeComboItems<int>();
+                sheet.TCells["UnitName"].InputLength = 4;
+                sheet.Cells[0, "SubExpenseID"].Value = 1;
+                sheet.Cells[0, "BudgetAmount"].Value = 1500;
+                form.Controls.Add(sheet);
+                form.Show();
+                var grid = sheet.Controls.OfType<DataGridView>().Single();
+
+                // 利用者と同じく、セルを編集してドロップダウンから選び、確定する
+                sheet.ActiveCellKey = "SubExpenseID";
+                Assert.True(grid.BeginEdit(true));
+                var dropDown = (ComboBox)grid.EditingControl;
+                Assert.Equal(new object[] { "材料費", "労務費" }, dropDown.Items.Cast<object>());
+                Assert.Equal("材料費", dropDown.SelectedItem);
+                dropDown.SelectedItem = "労務費";
+                Assert.True(grid.EndEdit());
+                Assert.Equal(2, sheet.Cells[0, "SubExpenseID"].Value);
+
+                sheet.ActiveCellKey = "BudgetAmount";
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "2,500";
+                Assert.True(grid.EndEdit());
+                Assert.Equal(2500m, sheet.Cells[0, "BudgetAmount"].Value);
+
+                sheet.ActiveCellKey = "UnitName";
+                Assert.True(grid.BeginEdit(true));
+                Assert.Equal(4, ((TextBox)grid.EditingControl).MaxLength);
+                grid.CancelEdit();
+            }
         }
     }
 }
