@@ -9,7 +9,7 @@ INSERT INTO dbo.SysSettings (SectionName, KeyName, KeyValue, Comment) VALUES
     (N'Database', N'SQLVersion', CONVERT(nvarchar(128), SERVERPROPERTY('ProductVersion')), N'SQL Server のバージョン'),
     (N'DefaultValue', N'DefaultRegisterType', N'1', N'登録方法の初期値 (1:実行金額から入力 2:粗利益率から入力)'),
     (N'DefaultValue', N'DefaultGrossMargin', NULL, N'粗利益率の初期値'),
-    (N'DefaultValue', N'UnitNames', N'式,m,m2,m3,kg,t,本,枚,台,個,箇所,人,日', N'単位名称'),
+    (N'DefaultValue', N'UnitNames', N'式,m,m2,m3,kg,t,本,枚,台,個', N'単位名称'),
     (N'DefaultSortType', N'OrdererMasterScreen', N'1', N'発注者マスタの並び順'),
     (N'DefaultSortType', N'OrdererSearchScreen', N'3', N'発注者検索の並び順'),
     (N'DefaultSortType', N'SupplierMasterScreen', N'1', N'仕入先マスタの並び順'),

@@ -133,6 +133,8 @@ namespace CostManager.Tests.Start
         [Fact]
         public void 環境設定の保存でプロファイルとシステム設定を書く()
         {
+            AppSettings.LoadSysSettings();
+            string unitNames = AppSettings.GetSysSettingsValue<string>("DefaultValue", "UnitNames");
             var dialog = new SettingOptionDialog();
             Modal.Run(() => dialog.ShowDialog(), form =>
             {
@@ -145,6 +147,8 @@ namespace CostManager.Tests.Start
             Assert.Equal(Path.Combine(_folder, "backup"), SfcXml.Read<AppProFile>(AppSettings.ProFilePath, true).Database.BackupFolderPath);
             AppSettings.LoadSysSettings();
             Assert.Equal("テスト建設", AppSettings.GetSysSettingsValue<string>("Print", "PrintCompanyName"));
+            // 初期データの単位名称はダイアログに収まり、触らずに保存しても減らない
+            Assert.Equal(unitNames, AppSettings.GetSysSettingsValue<string>("DefaultValue", "UnitNames"));
         }
     }
 }
