@@ -261,9 +261,9 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         {
             TrnCsm1100 result = null;
 
-            // The lookup uses its own context rather than dataContext, so the record returned is
-            // not tracked by the caller's context.
-            result = Single(fileID, rowIndex);
+            // The lookup uses dataContext, so the record returned is tracked by the caller's
+            // context.
+            result = Single(fileID, rowIndex, dataContext);
 
             if (result == null)
             {
