@@ -254,9 +254,9 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         {
             TrnCsmFile result = null;
 
-            // The lookup uses its own context rather than dataContext, so the record returned is
-            // not tracked by the caller's context.
-            result = Single(fileID);
+            // The lookup uses dataContext, so the record returned is tracked by the caller's
+            // context.
+            result = Single(fileID, dataContext);
 
             if (result == null)
             {
