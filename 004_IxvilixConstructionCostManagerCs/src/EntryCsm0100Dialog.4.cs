@@ -97,8 +97,8 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 							target.SubExpenseAmount = 0;
 							target.SubExpenseRate = 0;
 						}
-						target.SubExpenseAmount = target.SubExpenseAmount + source.SubExpenseAmount;
-						target.SubExpenseRate = target.SubExpenseRate + source.SubExpenseRate;
+						target.SubExpenseAmount = target.SubExpenseAmount + (source.SubExpenseAmount ?? 0);
+						target.SubExpenseRate = target.SubExpenseRate + (source.SubExpenseRate ?? 0);
 					}
 					else
 					{
@@ -119,8 +119,8 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 						target.SubExpenseAmount = 0;
 						target.SubExpenseRate = 0;
 					}
-					target.SubExpenseAmount = target.SubExpenseAmount + source.SubExpenseAmount;
-					target.SubExpenseRate = target.SubExpenseRate + source.SubExpenseRate;
+					target.SubExpenseAmount = target.SubExpenseAmount + (source.SubExpenseAmount ?? 0);
+					target.SubExpenseRate = target.SubExpenseRate + (source.SubExpenseRate ?? 0);
 				}
 			}
 
@@ -139,7 +139,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 						{
 							target.BudgetAmount = 0;
 						}
-						target.BudgetAmount = target.BudgetAmount + source.BudgetAmount;
+						target.BudgetAmount = target.BudgetAmount + (source.BudgetAmount ?? 0);
 					}
 					else
 					{
@@ -155,7 +155,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 					{
 						target.BudgetAmount = 0;
 					}
-					target.BudgetAmount = target.BudgetAmount + source.BudgetAmount;
+					target.BudgetAmount = target.BudgetAmount + (source.BudgetAmount ?? 0);
 				}
 			}
 
