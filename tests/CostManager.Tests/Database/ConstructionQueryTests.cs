@@ -87,10 +87,15 @@ namespace CostManager.Tests.DatabaseTests
                 TrnCsm0100 plan = QueryTrnCsm0100.New(fileID, 1);
                 plan.BudgetAmount = 9999m;
                 dc.InsertOnSubmit(plan);
+                // 呼び出し側のコンテキストで読んだ見出しと元帳の行は、そのコンテキストの SubmitChanges で保存される
+                QueryTrnCsmFile.SingleOrNew(fileID, dc).ConstructionName = "駅前ビル増築工事";
+                QueryTrnCsm1100.SingleOrNew(fileID, 1, dc).Amount = 6000m;
                 dc.SubmitChanges();
             }
 
             Assert.Equal(new[] { 9999m }, QueryTrnCsm0100.ToList(QueryTrnCsm0100.SortType.Month, fileID).Select(r => r.BudgetAmount.Value));
+            Assert.Equal("駅前ビル増築工事", QueryTrnCsmFile.Single(fileID).ConstructionName);
+            Assert.Equal(6000m, QueryTrnCsm1100.Single(fileID, 1).Amount);
         }
 
         [Fact]

@@ -207,6 +207,45 @@ namespace CostManager.Tests.Ledger
         }
 
         [Fact]
+        public void 科目設定から再設定すると予算から外した細目の額を上記以外計に足す()
+        {
+            // 現場経費 (301) がまだ予算の科目だったころに保存した工事: 計画は 現場経費 200,000 と空の (上記以外計)
+            int fileID;
+            using (var dc = new AppDataContext())
+            {
+                fileID = QueryTrnCsmFile.GetNewFileID(dc);
+                TrnCsmFile file = QueryTrnCsmFile.New(fileID);
+                file.ConstructionName = "倉庫改修工事";
+                file.OrdererID = 1;
+                dc.InsertOnSubmit(file);
+                dc.InsertOnSubmit(QueryTrnCsm0100.New(fileID, 1));
+                foreach (int subExpenseID in new[] { 301, -1 })
+                {
+                    TrnCsm0200 expense = QueryTrnCsm0200.New(fileID, 3, subExpenseID);
+                    TrnCsm0210 monthly = QueryTrnCsm0210.New(fileID, 3, subExpenseID, 1);
+                    expense.SubExpenseAmount = monthly.BudgetAmount = subExpenseID == 301 ? 200000m : (decimal?)null;
+                    dc.InsertOnSubmit(expense);
+                    dc.InsertOnSubmit(monthly);
+                }
+                dc.SubmitChanges();
+            }
+            AppMainForm main;
+            AppUnitFrame1010 unit = OpenUnit(out main);
+            Get<SfcSheet>(unit, "sheDataList").ActiveMRowIndex = Get<List<ViwCsmFile>>(unit, "_fileList").FindIndex(f => f.FileID == fileID);
+
+            Entry(unit, "btnFileEdit", dialog =>
+            {
+                Assert.Equal("科目別計画欄を科目設定から再設定します。よろしいですか？", Click(Get<Button>(dialog, "btnResetSubExpense"), DialogResult.OK));
+                var expense = Get<SfcSheet>(dialog, "sheExpense");
+                Assert.Equal(new object[] { "材料費", "労務費", null }, Enumerable.Range(0, expense.MaxMRows).Select(r => expense.Cells[r, "SubExpenseName"].Value));
+                Assert.Equal(new decimal?[] { 200000m, 200000m }, new[] { (decimal?)expense.Cells[2, "SubExpenseAmount"].Value, (decimal?)expense.Cells[2, "BudgetAmount_01"].Value });
+                Assert.Equal("内容が変更されています。保存しますか？", Click(Get<Button>(dialog, "btnCancel"), DialogResult.No));
+            });
+            main.Close();
+            main.Dispose();
+        }
+
+        [Fact]
         public void 保存の前に入力の誤りを一つずつ断り取消では保存を尋ねる()
         {
             AppMainForm main;
