@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root="$(pwd)"
-dotnet build 001_IxvilixConstructionCostManager -v q -nologo
+dotnet build IxvilixConstructionCostManager -v q -nologo
 export CSM_PG_PORT="${CSM_PG_PORT:-55432}"
 export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:$HOME/.csm-eventlog}"
 export FONTCONFIG_FILE="$root/stubs/fonts/fonts.conf"
@@ -11,5 +11,5 @@ bash stubs/SqlServer/start-postgres.sh
 export PATH="$root/stubs/bin:$PATH"
 export CSM_UPDATE_FEED="${CSM_UPDATE_FEED:-$root/stubs/Updater/feed.xml}"
 export CSM_EXCEL_APP="${CSM_EXCEL_APP:-$root/stubs/bin/excel-standin}"
-cd 001_IxvilixConstructionCostManager/bin/Debug/net48
+cd IxvilixConstructionCostManager/bin/Debug/net48
 exec mono IxvilixConstructionCostManager.exe "$@"
