@@ -411,9 +411,9 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
     public static class RowCount
     {
         /// <summary>
-        /// 行数
+        /// 明細の最後に用意する空白行の行数
         /// </summary>
-        public const int XXXXCount = 8;
+        public const int BlankRowCount = 8;
 
     }
 }

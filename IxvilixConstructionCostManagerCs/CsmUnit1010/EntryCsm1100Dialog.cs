@@ -165,7 +165,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             this.sheItemList.ActiveMRowIndex = Math.Max(0, Math.Min(activeIndex, this._dataList.Count - 1));
         }
 
-        /// <summary>明細の最後に空白行を補います(RowCount.XXXXCount 行)</summary>
+        /// <summary>明細の最後に空白行を補います(RowCount.BlankRowCount 行)</summary>
         private void AddBlankRows()
         {
             int blankCount = 0;
@@ -174,7 +174,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 blankCount++;
             }
             // Blank lines have the row number -1 until they are saved.
-            for (; blankCount < RowCount.XXXXCount; blankCount++)
+            for (; blankCount < RowCount.BlankRowCount; blankCount++)
             {
                 this._dataList.Add(QueryTrnCsm1100.New(this._targetFile.FileID, null));
             }
