@@ -260,7 +260,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
                 settingValue = SfcConvert.ChangeType<string>(value);
             }
 
-            bool added = false;
+            bool found = false;
 
             foreach (SysSettings item in _sysSettingsList)
             {
@@ -268,14 +268,14 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
                     && SfcSqlString.Equals(item.KeyName, keyName))
                 {
                     item.KeyValue = settingValue;
-                    added = true;
+                    found = true;
                     break;
                 }
             }
 
             // An unknown key is added to the cache only; it reaches the database at the next
             // SaveSysSettings.
-            if (added == false)
+            if (found == false)
             {
                 SysSettings newItem = new SysSettings();
                 {

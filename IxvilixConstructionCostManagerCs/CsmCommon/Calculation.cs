@@ -31,36 +31,36 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         #region Static methodWriter
 
         /// <summary>
-        /// Splits the budget into month equal shares truncated to whole units, with the last month
+        /// Splits the budget into monthCount equal shares truncated to whole units, with the last month
         /// absorbing the remainder so the shares add back to budgetAmount. Example: 1000 over 3
         /// months gives 333, 333, 334.
         /// </summary>
-        public static List<decimal?> CalcMonthlyBudget(decimal? budgetAmount, int? month)
+        public static List<decimal?> CalcMonthlyBudget(decimal? budgetAmount, int? monthCount)
         {
             List<decimal?> ret = new List<decimal?>();
 
             // A null, zero or negative month count returns an empty list. A null budget with a
             // positive count returns that many null entries.
-            if (month != null)
+            if (monthCount != null)
             {
                 decimal? innerAmount = null;
                 decimal? lastAmount = null;
 
-                if (month != 0 && month != null)
+                if (monthCount != 0 && monthCount != null)
                 {
                     if (budgetAmount != null)
                     {
-                        innerAmount = budgetAmount / month;
+                        innerAmount = budgetAmount / monthCount;
                         innerAmount = SfcMath.Truncate(innerAmount, 0);
 
                         // Taking the last share as a remainder rather than another truncated share
                         // keeps the total exact.
-                        lastAmount = budgetAmount - innerAmount * (month - 1);
+                        lastAmount = budgetAmount - innerAmount * (monthCount - 1);
                     }
 
-                    for (int i = 0; i < month; i++)
+                    for (int i = 0; i < monthCount; i++)
                     {
-                        if (i >= month - 1)
+                        if (i >= monthCount - 1)
                         {
                             ret.Add(lastAmount);
                         }
@@ -326,15 +326,15 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             // carrying SubExpenseID -1 and the expense's own name.
             List<ViwCsm1100SubExpenseMonthly> notHitList = notHit.GroupBy(
                 row => new { row.FactoryID, row.FileID, row.ExpenseID, row.SummaryMonth }).Select(
-                row => new ViwCsm1100SubExpenseMonthly()
+                expenseMonthGroup => new ViwCsm1100SubExpenseMonthly()
                 {
-                    FactoryID = row.Key.FactoryID,
-                    FileID = row.Key.FileID,
-                    ExpenseID = row.Key.ExpenseID,
-                    SummaryMonth = row.Key.SummaryMonth,
+                    FactoryID = expenseMonthGroup.Key.FactoryID,
+                    FileID = expenseMonthGroup.Key.FileID,
+                    ExpenseID = expenseMonthGroup.Key.ExpenseID,
+                    SummaryMonth = expenseMonthGroup.Key.SummaryMonth,
                     SubExpenseID = -1,
-                    SubExpenseName = ExpenseItem.GetStr(row.Key.ExpenseID),
-                    SumAmount = SfcMath.GetSummary(row.Select(row2 => row2.SumAmount)),
+                    SubExpenseName = ExpenseItem.GetStr(expenseMonthGroup.Key.ExpenseID),
+                    SumAmount = SfcMath.GetSummary(expenseMonthGroup.Select(row => row.SumAmount)),
                 }
                 ).ToList();
 

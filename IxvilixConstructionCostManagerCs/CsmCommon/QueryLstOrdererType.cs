@@ -70,19 +70,19 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
 
     /// <summary>LstOrdererType(発注者分類)のインスタンスを取得します。
     /// 取得できない場合は、 新しいインスタンスを作成します。</summary>
-    /// <param name="subExpenseID">SubOrdererTypeID(発注者分類)</param>
+    /// <param name="subOrdererTypeID">SubOrdererTypeID(発注者分類)</param>
     /// <param name="dataContext">AppDataContext</param>
     /// <returns>取得したLstOrdererType(発注者分類)</returns>
     public static LstOrdererType SingleOrNew(
-       int? subExpenseID
+       int? subOrdererTypeID
       , AppDataContext dataContext) {
 
       LstOrdererType item = null;
-      item = Single(subExpenseID, dataContext);
+      item = Single(subOrdererTypeID, dataContext);
       if (item == null) {
         // The code that was not found is reused for the new category. A null code gives -1, and
         // the new category belongs to the current target factory.
-        item = New(subExpenseID);
+        item = New(subOrdererTypeID);
       }
 
       return item;
@@ -90,17 +90,17 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
 
     /// <summary>LstOrdererType(発注者分類)のインスタンスを取得します。
     /// 取得できない場合は、 新しいインスタンスを作成します。</summary>
-    /// <param name="subExpenseID">SubOrdererTypeID(発注者分類)</param>
+    /// <param name="subOrdererTypeID">SubOrdererTypeID(発注者分類)</param>
     /// <returns>取得したLstOrdererType(発注者分類)</returns>
     public static LstOrdererType SingleOrNew(
-       int? subExpenseID
+       int? subOrdererTypeID
       ) {
 
       LstOrdererType item = null;
 
       var dataContext = new AppDataContext();
 
-      item = SingleOrNew(subExpenseID, dataContext);
+      item = SingleOrNew(subOrdererTypeID, dataContext);
 
       dataContext.Dispose();
 

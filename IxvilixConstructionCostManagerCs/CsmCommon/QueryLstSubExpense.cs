@@ -19,26 +19,26 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
     }
 
     /// <summary>LstSubExpense(小経費項目)の新しいインスタンスを作成します。</summary>
-    /// <param name="subSubExpenseID">SubExpenseID(小経費コード)</param>
+    /// <param name="subExpenseID">SubExpenseID(小経費コード)</param>
     /// <returns>生成したLstSubExpense(小経費項目)</returns>
     public static LstSubExpense New(
-       int? subSubExpenseID
+       int? subExpenseID
       ) {
 
       var item = new LstSubExpense();
 
       item.FactoryID = AppSettings.ProFile.Database.TargetFactoryID;
       // A null code becomes -1, which marks an item that does not yet have a real code.
-      item.SubExpenseID = subSubExpenseID ?? -1;
+      item.SubExpenseID = subExpenseID ?? -1;
       return item;
     }
 
     /// <summary>LstSubExpense(小経費項目)のインスタンスを取得します。</summary>
-    /// <param name="subSubExpenseID">SubExpenseID(小経費コード)</param>
+    /// <param name="subExpenseID">SubExpenseID(小経費コード)</param>
     /// <param name="dataContext">AppDataContext</param>
     /// <returns>取得したLstSubExpense(小経費項目)</returns>
     public static LstSubExpense Single(
-       int? subSubExpenseID
+       int? subExpenseID
       , AppDataContext dataContext) {
 
       LstSubExpense item = null;
@@ -47,7 +47,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
       // SingleOrDefault throws if more than one row matches, for example the same code under
       // several FactoryID values, because no factory filter is applied here.
       var list = dataContext.Table.LstSubExpense.Where(
-        item_ => (item_.SubExpenseID == subSubExpenseID));
+        item_ => (item_.SubExpenseID == subExpenseID));
 
       item = list.SingleOrDefault();
 
@@ -55,10 +55,10 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
     }
 
     /// <summary>LstSubExpense(小経費項目)のインスタンスを取得します。</summary>
-    /// <param name="subSubExpenseID">SubExpenseID(小経費コード)</param>
+    /// <param name="subExpenseID">SubExpenseID(小経費コード)</param>
     /// <returns>取得したLstSubExpense(小経費項目)</returns>
     public static LstSubExpense Single(
-       int? subSubExpenseID
+       int? subExpenseID
       ) {
 
       LstSubExpense item = null;
@@ -67,7 +67,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon {
       // the returned entity must not be touched after the call.
       var dataContext = new AppDataContext();
 
-      item = Single(subSubExpenseID, dataContext);
+      item = Single(subExpenseID, dataContext);
 
       dataContext.Dispose();
 

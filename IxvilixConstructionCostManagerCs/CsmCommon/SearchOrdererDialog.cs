@@ -96,15 +96,15 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
         private void InitializeComboItemsOrdererType()
         {
 
-            var cboTypes = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
+            var ordererTypeList = QueryLstOrdererType.ToList(QueryLstOrdererType.SortType.ID);
             // Replaces the designer's sample item with the types read from the database, in ID
             // order.
             cboOrdererTypeID.Items.Clear();
-            foreach (LstOrdererType categoryType in cboTypes)
+            foreach (LstOrdererType ordererType in ordererTypeList)
             {
                 var item = new ComboItem();
-                item.Content = categoryType.OrdererTypeID;
-                item.Description = categoryType.OrdererTypeName;
+                item.Content = ordererType.OrdererTypeID;
+                item.Description = ordererType.OrdererTypeName;
                 cboOrdererTypeID.Items.Add(item);
             }
         }
