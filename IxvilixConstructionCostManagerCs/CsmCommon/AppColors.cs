@@ -78,23 +78,23 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             // SubExpense04. Any other code returns Color.Empty.
             switch (expenseID)
             {
-                case 1:
+                case ExpenseItem.ConstructionCost:
                     value = SubExpense01;
                     break;
 
-                case 2:
+                case ExpenseItem.TemporaryCost:
                     value = SubExpense02;
                     break;
 
-                case 3:
+                case ExpenseItem.ManagementCost:
                     value = SubExpense03;
                     break;
 
-                case 5:
+                case ExpenseItem.OtherCost:
                     value = SubExpense04;
                     break;
 
-                case 4:
+                case ExpenseItem.GeneralCost:
                     value = SubExpense05;
                     break;
             }

@@ -62,25 +62,25 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             {
                 switch (item)
                 {
-                    case 1:         //直接工事費     
+                    case ConstructionCost:         //直接工事費     
                         value = 1;
                         break;
 
                     // Codes 2 and 3 swap places, so the display order is 1, 3, 2, 4, 5. The order
                     // in ToList must stay the same as this.
-                    case 2:         //    共通仮設費       
+                    case TemporaryCost:         //    共通仮設費       
                         value = 3;
                         break;
 
-                    case 3:         //現場管理費       
+                    case ManagementCost:         //現場管理費       
                         value = 2;
                         break;
 
-                    case 4:         //    一般管理費     
+                    case GeneralCost:         //    一般管理費     
                         value = 4;
                         break;
 
-                    case 5:         //    その他管理費     
+                    case OtherCost:         //    その他管理費     
                         value = 5;
                         break;
                 }
@@ -101,23 +101,23 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             {
                 switch (item)
                 {
-                    case 1:         //直接工事費     
+                    case ConstructionCost:         //直接工事費     
                         result = "直接工事費";
                         break;
 
-                    case 2:         //    共通仮設費       
+                    case TemporaryCost:         //    共通仮設費       
                         result = "共通仮設費";
                         break;
 
-                    case 3:         //現場管理費       
+                    case ManagementCost:         //現場管理費       
                         result = "現場管理費";
                         break;
 
-                    case 4:         //    一般管理費     
+                    case GeneralCost:         //    一般管理費     
                         result = "一般管理費";
                         break;
 
-                    case 5:         //    その他管理費     
+                    case OtherCost:         //    その他管理費     
                         result = "その他管理費";
                         break;
                 }
@@ -138,23 +138,23 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             {
                 switch (item)
                 {
-                    case 1:         //直接工事費     
+                    case ConstructionCost:         //直接工事費     
                         result = "直工";
                         break;
 
-                    case 2:         //    共通仮設費       
+                    case TemporaryCost:         //    共通仮設費       
                         result = "共通";
                         break;
 
-                    case 3:         //現場管理費       
+                    case ManagementCost:         //現場管理費       
                         result = "現場";
                         break;
 
-                    case 4:         //    一般管理費     
+                    case GeneralCost:         //    一般管理費     
                         result = "一般";
                         break;
 
-                    case 5:         //    その他管理費     
+                    case OtherCost:         //    その他管理費     
                         result = "他";
                         break;
                 }
@@ -205,11 +205,11 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             {
                 switch (item)
                 {
-                    case 1:
+                    case Begining:
                         result = "仕掛";
                         break;
 
-                    case 2:
+                    case Completed:
                         result = "竣工";
                         break;
                 }
@@ -260,11 +260,11 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             {
                 switch (item)
                 {
-                    case 1:
+                    case Amount:
                         result = "実行金額から入力";
                         break;
 
-                    case 2:
+                    case Margin:
                         result = "粗利益率から入力";
                         break;
                 }

@@ -197,9 +197,9 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             // A missing ID becomes -1, so the caller must assign a real ID (for example from
             // GetNewFileID) before saving.
             result.FileID = fileID ?? -1;
-            result.Status = 1;
+            result.Status = CsmStatusItem.Begining;
 
-            result.RegisterType = 1;
+            result.RegisterType = RegisterTypeItem.Amount;
             // The default construction period is the current month. Example: on 15 May it runs
             // from 1 May to 31 May.
             result.ConstructionPeriodStart = SfcDateTime.GetMonthStartDate(DateTime.Today);

@@ -106,7 +106,7 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
             var viw = ToList(sortType, fileIDs, targetLastMonth, dataContext);
 
             // （仮設材）工事原価で請求する仮設材
-            var subExpernseTargets = (from row in subExpernses where row.ExpenseID == 1 && row.UseBudget == 1 select row.SubExpenseID).ToList();
+            var subExpernseTargets = (from row in subExpernses where row.ExpenseID == ExpenseItem.ConstructionCost && row.UseBudget == 1 select row.SubExpenseID).ToList();
 
             // The grouping key is an entity instance, so rows group together only if that type
             // compares equal by its fields. Months are summed together and SummaryMonth is set to
@@ -136,12 +136,12 @@ namespace Ixvilix.Construction.CostManager.CsmCommon
 
             // （仮設材）工事原価で請求する仮設材
             list.AddRange(
-                setDetail(from row in viw where row.ExpenseID == 1 && subExpernseTargets.Contains(row.SubExpenseID ?? -1) select row).ToList()
+                setDetail(from row in viw where row.ExpenseID == ExpenseItem.ConstructionCost && subExpernseTargets.Contains(row.SubExpenseID ?? -1) select row).ToList()
             );
 
             // 仮設材以外の経費、および工事原価で請求しない仮設材（経費項目別に集計）
             list.AddRange(
-                setDetail(from row in viw where row.ExpenseID != 1 || !subExpernseTargets.Contains(row.SubExpenseID ?? -1) select new ViwCsm1100SubExpenseMonthly() { FileID = row.FileID, ExpenseID = row.ExpenseID, SumAmount = row.SumAmount }).ToList()
+                setDetail(from row in viw where row.ExpenseID != ExpenseItem.ConstructionCost || !subExpernseTargets.Contains(row.SubExpenseID ?? -1) select new ViwCsm1100SubExpenseMonthly() { FileID = row.FileID, ExpenseID = row.ExpenseID, SumAmount = row.SumAmount }).ToList()
             );
 
             // Rows from the second block have a null SubExpenseID, because the projection there
