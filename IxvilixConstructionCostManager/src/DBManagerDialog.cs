@@ -181,12 +181,12 @@ namespace Ixvilix.Construction.CostManager {
             }
 
             else {
-                var appDC1 = new AppDataContext();
+                var appDC = new AppDataContext();
 
                 // Single throws if DBName, DBVersion or SQLVersion is missing from the Database
                 // section or appears more than once.
-                var settingList = appDC1.Table.SysSettings.Where(item => item.SectionName == "Database").ToList();
-                appDC1.Dispose();
+                var settingList = appDC.Table.SysSettings.Where(item => item.SectionName == "Database").ToList();
+                appDC.Dispose();
 
                 // 情報ファイルの出力
                 SfcXml.Write(new DBManagerDialog.DatabaseInfo {
@@ -198,11 +198,11 @@ namespace Ixvilix.Construction.CostManager {
                 }, dbInfoFilePath);
 
                 // データベースのバックアップ
-                using(var appDC2 = new AppDataContext(AppSettings.ProFile.Database.ConnectionStringMaster)) {
+                using(var masterDC = new AppDataContext(AppSettings.ProFile.Database.ConnectionStringMaster)) {
                     // Local
                     if(AppSettings.ProFile.Database.IsLocalInstance) {
                         // バックアップ内容
-                        appDC2.ExecuteCommand(AppSettings.ProFile.Database.GetBackupSqlString(dbFilePath));
+                        masterDC.ExecuteCommand(AppSettings.ProFile.Database.GetBackupSqlString(dbFilePath));
                     }
                     // Remote
                     else {
@@ -215,7 +215,7 @@ namespace Ixvilix.Construction.CostManager {
                         string filePathOfClient = Path.Combine(AppSettings.ProFile.Database.IoShareFolderPathOfClient, fileName);
 
                         // バックアップ内容
-                        appDC2.ExecuteCommand(AppSettings.ProFile.Database.GetBackupSqlString(filePathOfServer));
+                        masterDC.ExecuteCommand(AppSettings.ProFile.Database.GetBackupSqlString(filePathOfServer));
                         File.Copy(filePathOfClient, dbFilePath, true);
                         File.Delete(filePathOfClient);
                     }
@@ -342,9 +342,7 @@ namespace Ixvilix.Construction.CostManager {
 
             Server smoServer = DBManagerDialog.GetNewSmoServer();
             smoServer.ConnectionContext.Connect();
-            // Despite the variable name, this Database object targets databaseName, not the master
-            // database.
-            var dbMaster = new Database(smoServer, databaseName);
+            var db = new Database(smoServer, databaseName);
 
             string scriptPath = Path.Combine(sysInfo.FolderPath, "DBScript");
             string scriptText = null;
@@ -354,7 +352,7 @@ namespace Ixvilix.Construction.CostManager {
             // belongs after this one, in ascending order, so the steps apply in sequence.
             if(dbVersion < new Version(1, 1)) {
                 scriptText = SfcText.Read(Path.Combine(scriptPath, "CostManager_UpdateDatabase_v1.1.sql"), Encoding.UTF8);
-                dbMaster.ExecuteNonQuery(scriptText);
+                db.ExecuteNonQuery(scriptText);
             }
             smoServer.ConnectionContext.Disconnect();
         }

@@ -116,10 +116,10 @@ namespace Ixvilix.Construction.CostManager
                                select item;
                     // SingleOrDefault throws if more than one Database/DBVersion row exists, and
                     // that exception reaches the handler in Main.
-                    SysSettings item1 = data.SingleOrDefault<SysSettings>();
-                    if (item1 != null)
+                    SysSettings dbVersionSetting = data.SingleOrDefault<SysSettings>();
+                    if (dbVersionSetting != null)
                     {
-                        result = item1.KeyValue;
+                        result = dbVersionSetting.KeyValue;
                     }
                 }
             }

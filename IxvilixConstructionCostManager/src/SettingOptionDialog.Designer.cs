@@ -362,8 +362,6 @@ namespace Ixvilix.Construction.CostManager
         /// <param name="e"></param>
         private void btnFolderPath_Click(object sender, EventArgs e)
         {
-            SfcButton button = (SfcButton)sender;
-
             SfcTextBox textBox = null;
             string titleMessage = string.Empty;
             if (sender == this.btnDatabaseBackupFolderPath)

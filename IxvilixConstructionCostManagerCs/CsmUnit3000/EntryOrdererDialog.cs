@@ -93,13 +93,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit3000
             this.cboOrdererTypeID.Items.Clear();
             // The Clear above drops the designer's placeholder item, so the list holds only stored
             // categories in ID order. An empty table leaves the list empty.
-            foreach (var v in recordSet)
+            foreach (var record in recordSet)
             {
                 GrapeCity.Win.Input.ComboItem item = new GrapeCity.Win.Input.ComboItem();
                 // Content holds the category ID. This is the value the combo returns and that is
                 // cast to int? when checking and saving.
-                item.Content = v.OrdererTypeID;
-                item.Description = v.OrdererTypeName;
+                item.Content = record.OrdererTypeID;
+                item.Description = record.OrdererTypeName;
                 this.cboOrdererTypeID.Items.Add(item);
             }
         }
