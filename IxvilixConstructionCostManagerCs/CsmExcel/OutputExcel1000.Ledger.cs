@@ -44,10 +44,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // Any other setting value leaves the template's own date format in place.
             switch (dateFormatType)
             {
-                case (int)PrintDateFormatType.Gregoriano:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"/\"mm\"/\"dd;@";
                     break;
-                case (int)PrintDateFormatType.Japanese:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ge\".\"mm\".\"dd;@";
                     break;
             }
@@ -95,10 +95,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (dateFormatType)
                     {
-                        case (int)PrintDateFormatType.Gregoriano:
+                        case PrintDateFormatType.Gregoriano:
                             ReportDate += SfcConvert.ToString(fromDate.Value, "yyyy年MM月dd日" + " ～ ");
                             break;
-                        case (int)PrintDateFormatType.Japanese:
+                        case PrintDateFormatType.Japanese:
                             ReportDate += SfcConvert.ToString(fromDate.Value, "ggy年MM月dd日" + " ～ ", SfcCultureInfo.CultureJP);
                             break;
                     }
@@ -114,11 +114,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (dateFormatType)
                     {
-                        case (int)PrintDateFormatType.Gregoriano:
+                        case PrintDateFormatType.Gregoriano:
                             ReportDate += SfcConvert.ToString(toDate.Value, "yyyy年MM月dd日");
                             break;
 
-                        case (int)PrintDateFormatType.Japanese:
+                        case PrintDateFormatType.Japanese:
                             ReportDate += SfcConvert.ToString(toDate.Value, "ggy年MM月dd日", SfcCultureInfo.CultureJP);
                             break;
                     }
@@ -221,10 +221,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             int dateFormatType = AppSettings.GetSysSettingsValue<Int32>("Print", "PrintDateFormatType");
             switch (dateFormatType)
             {
-                case (int)PrintDateFormatType.Gregoriano:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"年 \"mm\"月 \"dd\"日\";@";
                     break;
-                case (int)PrintDateFormatType.Japanese:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ggge\"年 \"mm\"月 \"dd\"日\";@";
                     break;
             }
@@ -297,10 +297,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             int dateFormatType = AppSettings.GetSysSettingsValue<Int32>("Print", "PrintDateFormatType");
             switch (dateFormatType)
             {
-                case (int)PrintDateFormatType.Gregoriano:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"/\"mm";
                     break;
-                case (int)PrintDateFormatType.Japanese:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ge\".\"mm";
                     break;
             }
@@ -337,10 +337,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 switch (dateFormatType)
                 {
-                    case (int)PrintDateFormatType.Gregoriano:
+                    case PrintDateFormatType.Gregoriano:
                         ReportTarget += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case (int)PrintDateFormatType.Japanese:
+                    case PrintDateFormatType.Japanese:
                         ReportTarget += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                 }
@@ -374,14 +374,14 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             //工程表
             object[,] DataArea10 = new object[cutrowCount, 7];
-            int rowCount2 = 0;
+            int rowIndex = 0;
             int colCount = 0;
-            decimal? sumAmount1 = null;
-            decimal? sumAmount2 = null;
-            decimal? sumAmount3 = null;
+            decimal? cumulativeBudgetAmount = null;
+            decimal? cumulativePayingInAmount = null;
+            decimal? cumulativeSumAmount = null;
             foreach (TrnCsm0100 row in rows)
             {
-                if (rowCount2 >= cutrowCount)
+                if (rowIndex >= cutrowCount)
                 {
                     break;
                 }
@@ -394,11 +394,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 // Each row's month comes from the construction start date plus the row index, not
                 // from row.FiscalMonth. The printed months are therefore consecutive even if
                 // plan rows skip a month.
-                targetMonth = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, rowCount2);
+                targetMonth = SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, rowIndex);
 
                 // The last printed row sums every plan row from its month onward. For example,
                 // with 30 plan rows and a cap of 24, row 24 carries plan months 24 to 30.
-                if (rowCount2 == cutrowCount - 1)
+                if (rowIndex == cutrowCount - 1)
                 {
                     budgetAmount = rows.Where(row2 => SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, row2.FiscalMonth - 1) >= targetMonth).Select(row2 => row2.BudgetAmount).GetSummary();
                 }
@@ -407,7 +407,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                     budgetAmount = row.BudgetAmount;
                 }
 
-                if (rowCount2 == cutrowCount - 1)
+                if (rowIndex == cutrowCount - 1)
                 {
                     payingInAmount = rows.Where(row2 => SfcDateTime.GetMonthStartDate(file.ConstructionPeriodStart, row2.FiscalMonth - 1) >= targetMonth).Select(row2 => row2.PayinginAmount).GetSummary();
                 }
@@ -424,11 +424,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     sumAmount = rows2.Select(row2 => row2.SumAmount).GetSummary();
                 }
-                else if (rowCount2 == 0)  //開始月
+                else if (rowIndex == 0)  //開始月
                 {
                     sumAmount = rows2.Where(row2 => row2.SummaryMonth <= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
                 }
-                else if (rowCount2 == cutrowCount - 1)    //終了月
+                else if (rowIndex == cutrowCount - 1)    //終了月
                 {
                     sumAmount = rows2.Where(row2 => row2.SummaryMonth >= targetMonth).Select(row2 => row2.SumAmount).GetSummary();
                 }
@@ -438,31 +438,31 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
 
                 colCount = 0;
-                DataArea10[rowCount2, colCount++] = targetMonth;
-                DataArea10[rowCount2, colCount++] = budgetAmount;
+                DataArea10[rowIndex, colCount++] = targetMonth;
+                DataArea10[rowIndex, colCount++] = budgetAmount;
                 // The running totals stay null until the first non-null amount. Leading months
                 // with no figures print blank instead of 0.
                 if (budgetAmount != null)
                 {
-                    if (sumAmount1 == null) sumAmount1 = 0;
-                    sumAmount1 = sumAmount1 + budgetAmount;
+                    if (cumulativeBudgetAmount == null) cumulativeBudgetAmount = 0;
+                    cumulativeBudgetAmount = cumulativeBudgetAmount + budgetAmount;
                 }
-                DataArea10[rowCount2, colCount++] = sumAmount1;
-                DataArea10[rowCount2, colCount++] = payingInAmount;
+                DataArea10[rowIndex, colCount++] = cumulativeBudgetAmount;
+                DataArea10[rowIndex, colCount++] = payingInAmount;
                 if (payingInAmount != null)
                 {
-                    if (sumAmount2 == null) sumAmount2 = 0;
-                    sumAmount2 = sumAmount2 + payingInAmount;
+                    if (cumulativePayingInAmount == null) cumulativePayingInAmount = 0;
+                    cumulativePayingInAmount = cumulativePayingInAmount + payingInAmount;
                 }
-                DataArea10[rowCount2, colCount++] = sumAmount2;
-                DataArea10[rowCount2, colCount++] = sumAmount;
+                DataArea10[rowIndex, colCount++] = cumulativePayingInAmount;
+                DataArea10[rowIndex, colCount++] = sumAmount;
                 if (sumAmount != null)
                 {
-                    if (sumAmount3 == null) sumAmount3 = 0;
-                    sumAmount3 = sumAmount3 + sumAmount;
+                    if (cumulativeSumAmount == null) cumulativeSumAmount = 0;
+                    cumulativeSumAmount = cumulativeSumAmount + sumAmount;
                 }
-                DataArea10[rowCount2, colCount++] = sumAmount3;
-                rowCount2++;
+                DataArea10[rowIndex, colCount++] = cumulativeSumAmount;
+                rowIndex++;
             }
             sheet["DataArea10"].ArrayObject = DataArea10;
 

@@ -45,12 +45,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 				= QueryLstSubExpense.ToList(QueryLstSubExpense.SortType.Expense, dbConnection);
 
 			// 施工中の工事台帳一覧
-			List<TrnCsmFile> progressList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Begining).ToList();
+			List<TrnCsmFile> progressList = trnCsmFileList.Where(row => row.Status == CsmStatusItem.Begining).ToList();
 			// 施工中の件数
 			int progressCount = progressList.Count;
 
 			// 完工の工事台帳一覧
-			List<TrnCsmFile> completionList = trnCsmFileList.Where(row => row.Status == (int)CsmStatusItem.Completed).ToList();
+			List<TrnCsmFile> completionList = trnCsmFileList.Where(row => row.Status == CsmStatusItem.Completed).ToList();
 			// 完工の件数
 			int completionCount = completionList.Count;
 
@@ -74,11 +74,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// format and omits dates from the condition text below.
 			switch (datetimeFormat)
 			{
-				case 1:
+				case PrintDateFormatType.Gregoriano:
 					sheet1000["FormatDateArea"].Format = "yyyy\"/\"mm\"/\"dd;@";
 					break;
 
-				case 2:
+				case PrintDateFormatType.Japanese:
 					sheet1000["FormatDateArea"].Format = "ge\".\"mm\".\"dd;@";
 					break;
 			}
@@ -86,16 +86,16 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// 出力制御
 
 			// 工期別経費指標の経費項目があるか？
-			bool useExpense2 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.TemporaryCost);
+			bool useExpense2 = lstSubExpenseList.Any(row => row.ExpenseID == ExpenseItem.TemporaryCost);
 
 			// 期中他経費の経費項目があるか？
-			bool useExpense3 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.ManagementCost);
+			bool useExpense3 = lstSubExpenseList.Any(row => row.ExpenseID == ExpenseItem.ManagementCost);
 
 			// 都度経費指標の経費項目があるか？
-			bool useExpense4 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.GeneralCost);
+			bool useExpense4 = lstSubExpenseList.Any(row => row.ExpenseID == ExpenseItem.GeneralCost);
 
 			// リース経費の経費項目があるか？
-			bool useExpense5 = lstSubExpenseList.Any(row => row.ExpenseID == (int)ExpenseItem.OtherCost);
+			bool useExpense5 = lstSubExpenseList.Any(row => row.ExpenseID == ExpenseItem.OtherCost);
 
 			// 非表示にする経費項目数
 			int hideCount = 0;
@@ -119,23 +119,23 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 			// Direct/indirect expenses are always output in their own columns, so they must not
 			// also appear among the optional category titles.
-			expenseID.Remove((int)ExpenseItem.ConstructionCost);
+			expenseID.Remove(ExpenseItem.ConstructionCost);
 
 			if (!useExpense2)
 			{
-				expenseID.Remove((int)ExpenseItem.TemporaryCost);
+				expenseID.Remove(ExpenseItem.TemporaryCost);
 			}
 			if (!useExpense3)
 			{
-				expenseID.Remove((int)ExpenseItem.ManagementCost);
+				expenseID.Remove(ExpenseItem.ManagementCost);
 			}
 			if (!useExpense4)
 			{
-				expenseID.Remove((int)ExpenseItem.GeneralCost);
+				expenseID.Remove(ExpenseItem.GeneralCost);
 			}
 			if (!useExpense5)
 			{
-				expenseID.Remove((int)ExpenseItem.OtherCost);
+				expenseID.Remove(ExpenseItem.OtherCost);
 			}
 
 			// 表示に必要な列番号を準備しておく
@@ -144,19 +144,19 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// is used with +1 below because the direct-expense total column comes first.
 			for (int ii = 0; ii < expenseID.Count; ii++)
 			{
-				if (expenseID[ii] == (int)ExpenseItem.TemporaryCost)
+				if (expenseID[ii] == ExpenseItem.TemporaryCost)
 				{
 					dgColNo2 = ii;
 				}
-				if (expenseID[ii] == (int)ExpenseItem.ManagementCost)
+				if (expenseID[ii] == ExpenseItem.ManagementCost)
 				{
 					dgColNo3 = ii;
 				}
-				if (expenseID[ii] == (int)ExpenseItem.GeneralCost)
+				if (expenseID[ii] == ExpenseItem.GeneralCost)
 				{
 					dgColNo4 = ii;
 				}
-				if (expenseID[ii] == (int)ExpenseItem.OtherCost)
+				if (expenseID[ii] == ExpenseItem.OtherCost)
 				{
 					dgColNo5 = ii;
 				}
@@ -176,12 +176,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			}
 
 			// 使用経費を除いた直接経費内訳の取得
-			List<LstSubExpense> subExpenseList = lstSubExpenseList.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
+			List<LstSubExpense> subExpenseList = lstSubExpenseList.Where((row) => row.ExpenseID == ExpenseItem.ConstructionCost
 					&& row.UseBudget == 1).ToList();
 			int eid1Count = subExpenseList.Count;
 
 			// 直接経費の他経費として集計する項目が設定されているか？
-			int eid1OtherSum = (lstSubExpenseList.Any((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
+			int eid1OtherSum = (lstSubExpenseList.Any((row) => row.ExpenseID == ExpenseItem.ConstructionCost
 				&& row.UseBudget != 1)) ? 1 : 0;
 
 			// 直接経費の経費枠が足りないか？
@@ -267,18 +267,18 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			}
 			
 			// 集計条件部分の生成
-			string target02 = "対象月：";
+			string reportTargetMonth = "対象月：";
 			// Without a target month, only the label is shown.
 			if (lastMonth1100 != null)
 			{
 				switch (datetimeFormat)
 				{
-					case 1:
-						target02 += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
+					case PrintDateFormatType.Gregoriano:
+						reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
 						break;
 
-					case 2:
-						target02 += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
+					case PrintDateFormatType.Japanese:
+						reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
 						break;
 				}
 			}
@@ -290,11 +290,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 				{
 					switch (datetimeFormat)
 					{
-						case 1:
+						case PrintDateFormatType.Gregoriano:
 							date += SfcConvert.ToString(fromDate.Value, "yyyy年MM月dd日 ～ ");
 							break;
 
-						case 2:
+						case PrintDateFormatType.Japanese:
 							date += SfcConvert.ToString(fromDate.Value, "ggy年MM月dd日 ～ ", SfcCultureInfo.CultureJP);
 							break;
 					}
@@ -310,11 +310,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 				{
 					switch (datetimeFormat)
 					{
-						case 1:
+						case PrintDateFormatType.Gregoriano:
 							date += SfcConvert.ToString(toDate.Value, "yyyy年MM月dd日");
 							break;
 
-						case 2:
+						case PrintDateFormatType.Japanese:
 							date += SfcConvert.ToString(toDate.Value, "ggy年MM月dd日", SfcCultureInfo.CultureJP);
 							break;
 					}
@@ -330,7 +330,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
 			// 検索条件
 			sheet1000["ReportTarget00"].Value = "区　分：" + QueryLstOrdererType.SingleOrNew(ordererType, dbConnection).OrdererTypeName;
-			sheet1000["ReportTarget01"].Value = target02;
+			sheet1000["ReportTarget01"].Value = reportTargetMonth;
 			sheet1000["ReportDate"].Value = date;
 
 			// 出力日時
@@ -347,12 +347,12 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 			// status other than these two leaves count at 0, so nothing is written for it.
 			if (status == null)
 			{
-				csmStatus.Add((int)CsmStatusItem.Completed);
-				csmStatus.Add((int)CsmStatusItem.Begining);
+				csmStatus.Add(CsmStatusItem.Completed);
+				csmStatus.Add(CsmStatusItem.Begining);
 			}
 			else
 			{
-				csmStatus.Add((int)status.Value);
+				csmStatus.Add(status.Value);
 			}
 
 			foreach (int iStatus in csmStatus)
@@ -365,10 +365,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 				switch (iStatus)
 				{
 					// 完工
-					case (int)CsmStatusItem.Completed: resultWorksList = completionList; count = completionCount; break;
+					case CsmStatusItem.Completed: resultWorksList = completionList; count = completionCount; break;
 
 					// 施工中
-					case (int)CsmStatusItem.Begining: resultWorksList = progressList; count = progressCount; break;
+					case CsmStatusItem.Begining: resultWorksList = progressList; count = progressCount; break;
 				}
 
 				// With no projects, the data area is not assigned at all. Its rows were already
@@ -381,10 +381,9 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 					// ヘッダーを設定
 					varList[0, 0] = CsmStatusItem.GetStr(iStatus);
 
-					// Despite its name, dataRow is a column offset into varList: the direct
-					// sub-expense columns start at array column 15, after the fixed project
-					// columns 0 to 14.
-					int dataRow = 15;
+					// dataCol is the column offset into varList: the direct sub-expense columns
+					// start at array column 15, after the fixed project columns 0 to 14.
+					int dataCol = 15;
 					int progressIndex = 0;
 
 					// 工事台帳一覧出力
@@ -432,7 +431,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						varList[progressIndex * 2, 6] = Calculation.CalcBudgetProgress(enitBudget.BudgetAmount, bac);
 
 						// 完工の場合のみ
-						if (cw.Status == (int)CsmStatusItem.Completed)
+						if (cw.Status == CsmStatusItem.Completed)
 						{
 							// 実績値
 							Calculation.Budget resultedBudget = new Calculation.Budget()
@@ -467,10 +466,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 								foreach (LstSubExpense subExpense in subExpenseList)
 								{
 									List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpenseList
-										= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
+										= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.ConstructionCost
 											&& row.SubExpenseID == subExpense.SubExpenseID).ToList();
 
-									varList[progressIndex * 2, dataRow + iniCol] = SfcMath.GetSummary(csmFileMotlySubExpenseList.Select(row => row.SumAmount));
+									varList[progressIndex * 2, dataCol + iniCol] = SfcMath.GetSummary(csmFileMotlySubExpenseList.Select(row => row.SumAmount));
 
 									iniCol++;
 								}
@@ -479,24 +478,24 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 							if (eid1OtherSum > 0)
 							{
 								// 使用経費を除いた直接経費内訳コードのリストを作成する
-								List<int> noUseExpenseIDList
+								List<int> useSubExpenseIDList
 									= subExpenseList.Select(row => row.SubExpenseID).ToList();
 
 								// 直接経費のIDのみに絞り込む
 								List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpenseList
-									= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost
-										&& !noUseExpenseIDList.Contains(row.SubExpenseID ?? -1)).ToList();
+									= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.ConstructionCost
+										&& !useSubExpenseIDList.Contains(row.SubExpenseID ?? -1)).ToList();
 
 								// The "other" column sits right after the named sub-expenses. The
-								// direct total follows it at dataRow + eid1Count + eid1OtherSum.
-								varList[progressIndex * 2, dataRow + eid1Count] = SfcMath.GetSummary(csmFileMotlySubExpenseList.Select(row => row.SumAmount));
+								// direct total follows it at dataCol + eid1Count + eid1OtherSum.
+								varList[progressIndex * 2, dataCol + eid1Count] = SfcMath.GetSummary(csmFileMotlySubExpenseList.Select(row => row.SumAmount));
 							}
 
 							// 直接
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense1List
-								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ConstructionCost).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.ConstructionCost).ToList();
 
-							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum] = SfcMath.GetSummary(csmFileMotlySubExpense1List.Select(row => row.SumAmount));
+							varList[progressIndex * 2, dataCol + eid1Count + eid1OtherSum] = SfcMath.GetSummary(csmFileMotlySubExpense1List.Select(row => row.SumAmount));
 						}
 
 						// 項目単位で使用しているのは工期別経費指標のみ
@@ -505,40 +504,40 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 						{
 							// 経費リストより工期別経費指標のみ抜粋
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense2List
-								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.TemporaryCost).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.TemporaryCost).ToList();
 
 							// 集計
-							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo2 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense2List.Select(row => row.SumAmount));
+							varList[progressIndex * 2, dataCol + eid1Count + eid1OtherSum + dgColNo2 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense2List.Select(row => row.SumAmount));
 						}
 
 						// 期中他経費
 						if (useExpense3)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense3List
-								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.ManagementCost).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.ManagementCost).ToList();
 
 							// 集計
-							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo3 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense3List.Select(row => row.SumAmount));
+							varList[progressIndex * 2, dataCol + eid1Count + eid1OtherSum + dgColNo3 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense3List.Select(row => row.SumAmount));
 						}
 
 						// 都度経費
 						if (useExpense4)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense4List
-								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.GeneralCost).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.GeneralCost).ToList();
 
 							// 集計
-							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo4 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense4List.Select(row => row.SumAmount));
+							varList[progressIndex * 2, dataCol + eid1Count + eid1OtherSum + dgColNo4 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense4List.Select(row => row.SumAmount));
 						}
 
 						// リース経費
 						if (useExpense5)
 						{
 							List<ViwCsm1100SubExpenseMonthly> csmFileMotlySubExpense5List
-								= csm1100List.Where((row) => row.ExpenseID == (int)ExpenseItem.OtherCost).ToList();
+								= csm1100List.Where((row) => row.ExpenseID == ExpenseItem.OtherCost).ToList();
 
 							// 集計
-							varList[progressIndex * 2, dataRow + eid1Count + eid1OtherSum + dgColNo5 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense5List.Select(row => row.SumAmount));
+							varList[progressIndex * 2, dataCol + eid1Count + eid1OtherSum + dgColNo5 + 1] = SfcMath.GetSummary(csmFileMotlySubExpense5List.Select(row => row.SumAmount));
 						}
 
 						// progressIndex counts projects, and each project fills rows
@@ -554,8 +553,8 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 					// 一覧出力
 					switch (iStatus)
 					{
-						case (int)CsmStatusItem.Completed: sheet1000["DataArea00"].ArrayObject = varList; break;
-						case (int)CsmStatusItem.Begining: sheet1000["DataArea01"].ArrayObject = varList; break;
+						case CsmStatusItem.Completed: sheet1000["DataArea00"].ArrayObject = varList; break;
+						case CsmStatusItem.Begining: sheet1000["DataArea01"].ArrayObject = varList; break;
 					}
 				}
 			}

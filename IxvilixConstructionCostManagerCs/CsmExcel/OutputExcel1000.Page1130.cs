@@ -68,11 +68,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // 行数の合計を計算
             foreach (int? expenseID in expenseIDs)
             {
-                int tmpNum = subExpenses.Count(row => row.ExpenseID == expenseID);
-                cellRowNum += tmpNum;
+                int subExpenseCount = subExpenses.Count(row => row.ExpenseID == expenseID);
+                cellRowNum += subExpenseCount;
                 // A category with more than one sub-expense needs an extra subtotal row. For
                 // example, sub-expense counts 1, 3 and 2 give 1 + (3+1) + (2+1) = 8 rows.
-                if (tmpNum > 1) cellRowNum++;
+                if (subExpenseCount > 1) cellRowNum++;
             }
             // 行数
 
@@ -100,10 +100,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // keeps the template's own formats and leaves the date texts empty.
             switch (yearFormat)
             {
-                case 1:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = "yyyy\"/\"mm";
                     break;
-                case 2:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = "ge\".\"mm";
                     break;
                 default:
@@ -132,26 +132,26 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             // タイア行削除・追加
             // ここだけループ方向を逆に。上に行増やさないように。
-            for (int tmpCnt = expenseIDs.Count - 1; tmpCnt >= 0; tmpCnt--)
+            for (int expenseIndex = expenseIDs.Count - 1; expenseIndex >= 0; expenseIndex--)
             {
                 // Expense blocks are processed from last to first so that deleting or inserting
                 // rows in one block never shifts the start rows of the blocks above it. Each block
                 // starts at row 12 + 4 * index in the template.
-                int expenseID = expenseIDs[tmpCnt].Value;
-                int tmpNum = subExpenses.Count(row => row.ExpenseID == expenseID);
+                int expenseID = expenseIDs[expenseIndex].Value;
+                int subExpenseCount = subExpenses.Count(row => row.ExpenseID == expenseID);
 
                 // The subtotal row (fourth row of the block) is removed before the detail rows,
                 // while its offset of +3 still points at it.
-                if (tmpNum == 1)
-                    sheet.DeleteRows(12 + (4 * tmpCnt) + 3, 1); // 小計行を消す
+                if (subExpenseCount == 1)
+                    sheet.DeleteRows(12 + (4 * expenseIndex) + 3, 1); // 小計行を消す
 
                 // Each template block has three detail rows and one subtotal row. For example,
                 // with 1 sub-expense, the subtotal row goes first, then 2 detail rows. With 5
                 // sub-expenses, 2 rows are inserted after the block's first row.
-                if (tmpNum < 3)
-                    sheet.DeleteRows(12 + (4 * tmpCnt), (3 - tmpNum)); // 通常行を消す
-                else if (tmpNum > 3)
-                    sheet.InsertRows(12 + (4 * tmpCnt) + 1, tmpNum - 3); // 通常行追加
+                if (subExpenseCount < 3)
+                    sheet.DeleteRows(12 + (4 * expenseIndex), (3 - subExpenseCount)); // 通常行を消す
+                else if (subExpenseCount > 3)
+                    sheet.InsertRows(12 + (4 * expenseIndex) + 1, subExpenseCount - 3); // 通常行追加
             }
             // タイア行削除・追加
 
@@ -193,10 +193,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (yearFormat)
                     {
-                        case 1:
+                        case PrintDateFormatType.Gregoriano:
                             pCon = pCon + SfcConvert.ToString(file.ContractPeriodStart.Value, "yyyy年MM月dd日 ～ ");
                             break;
-                        case 2:
+                        case PrintDateFormatType.Japanese:
                             pCon = pCon + SfcConvert.ToString(file.ContractPeriodStart.Value, "ggy年MM月dd日 ～ ", SfcCultureInfo.CultureJP);
                             break;
                         default:
@@ -210,10 +210,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 {
                     switch (yearFormat)
                     {
-                        case 1:
+                        case PrintDateFormatType.Gregoriano:
                             pCon = pCon + SfcConvert.ToString(file.ContractPeriodEnd.Value, "yyyy年MM月dd日");
                             break;
-                        case 2:
+                        case PrintDateFormatType.Japanese:
                             pCon = pCon + SfcConvert.ToString(file.ContractPeriodEnd.Value, "ggy年MM月dd日", SfcCultureInfo.CultureJP);
                             break;
                         default:
@@ -226,13 +226,13 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             string pBuild = "実 工 期：";
             switch (yearFormat)
             {
-                case 1:
+                case PrintDateFormatType.Gregoriano:
                     // ConstructionPeriodStart and ConstructionPeriodEnd are read with .Value, so
                     // both must be set when yearFormat is 1 or 2.
                     pBuild = pBuild + SfcConvert.ToString(file.ConstructionPeriodStart.Value, "yyyy年MM月dd日 ～ ");
                     pBuild = pBuild + SfcConvert.ToString(file.ConstructionPeriodEnd.Value, "yyyy年MM月dd日");
                     break;
-                case 2:
+                case PrintDateFormatType.Japanese:
                     pBuild = pBuild + SfcConvert.ToString(file.ConstructionPeriodStart.Value, "ggy年MM月dd日 ～ ", SfcCultureInfo.CultureJP);
                     pBuild = pBuild + SfcConvert.ToString(file.ConstructionPeriodEnd.Value, "ggy年MM月dd日", SfcCultureInfo.CultureJP);
                     break;
@@ -261,10 +261,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 switch (yearFormat)
                 {
-                    case 1:
+                    case PrintDateFormatType.Gregoriano:
                         cMonth += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case 2:
+                    case PrintDateFormatType.Japanese:
                         cMonth += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                     default:
@@ -414,23 +414,23 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 List<int> subExpenseIDList = subExpenseList.Select(row => row.SubExpenseID).ToList();
 
                 // タイア区分取得
-                int tmpNum = subExpenseList.Count;
+                int dataRowCount = subExpenseList.Count;
 
 
                 // タイア区分取得
                 bool isSum = false;
-                if (tmpNum > 1)
+                if (dataRowCount > 1)
                 {
                     isSum = true;
-                    // tmpNum becomes the array's row count, with the subtotal in the last row. The
+                    // dataRowCount becomes the array's row count, with the subtotal in the last row. The
                     // columns are the label, the sub-expense name, one column per month and the
                     // grand total at cellColNum + 2.
-                    tmpNum++;
+                    dataRowCount++;
                 }
 
                 // The width of cellColNum + 3 matches the month columns left after deleting unused
                 // ones, plus the two label columns and the total column.
-                object[,] data = new object[tmpNum, cellColNum + 3];
+                object[,] data = new object[dataRowCount, cellColNum + 3];
 
                 // タイア項目文字設定
                 // 最大で何行入れることができるかって仕様なので、
@@ -452,9 +452,9 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                     // The subtotal's total column sums every sub-expense row of the category over
                     // all months.
                     decimal? sumVal = SfcMath.GetSummary(viwCsm1100SubExpenseMonthlyEList.Where(row => row.ExpenseID == expenseID).Select(row => row.SumAmount));
-                    data[tmpNum - 1, 1] = "小 計 ";
+                    data[dataRowCount - 1, 1] = "小 計 ";
 
-                    data[tmpNum - 1, cellColNum + 2] = sumVal;
+                    data[dataRowCount - 1, cellColNum + 2] = sumVal;
                 }
                 // 小計を入力
 
@@ -555,7 +555,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                                 }
                             }
                         }
-                        data[tmpNum - 1, rowCount + 2] = valueData2;
+                        data[dataRowCount - 1, rowCount + 2] = valueData2;
                     }
                     // 小計用
                     rowCount++;

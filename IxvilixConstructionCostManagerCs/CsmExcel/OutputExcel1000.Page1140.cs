@@ -94,11 +94,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // template's own format in place, and the target month text stays as just the label.
             switch (formatType)
             {
-                case 1:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea00"].Format = "yyyy\"/\"mm";
                     sheet["FormatDateArea01"].Format = "yyyy\"/\"mm";
                     break;
-                case 2:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea00"].Format = "ge\".\"mm";
                     sheet["FormatDateArea01"].Format = "ge\".\"mm";
                     break;
@@ -186,10 +186,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 switch (formatType)
                 {
-                    case 1:
+                    case PrintDateFormatType.Gregoriano:
                         reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case 2:
+                    case PrintDateFormatType.Japanese:
                         reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                 }
@@ -225,20 +225,20 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             sheet["FormatDateArea00"].ArrayObject = header00Object;
             sheet["FormatDateArea01"].ArrayObject = header01Object;
 
-            Func<TrnCsm0100, bool> trnCsm0100IsLast, trnCsm0100IsNotLast;
+            Func<TrnCsm0100, bool> trnCsm0100PayinginIsNotLast, trnCsm0100IsNotLast;
 
-            var dataObject2 = new object[3, outputColumn + 1];
-            var dataObject1 = new object[3, outputColumn * 5];
+            var dataArea00Object = new object[3, outputColumn + 1];
+            var dataArea10Object = new object[3, outputColumn * 5];
 
             // タイトルの合計
             Calculation.Budget totalBudget = Calculation.GetUseBudget(viwCsmFile);
-            dataObject2[0, outputColumn] = totalBudget.BudgetAmount;
-            dataObject2[1, outputColumn] = SfcMath.GetSummary(trnCsm0100List.Select(row => row.PayinginAmount));
+            dataArea00Object[0, outputColumn] = totalBudget.BudgetAmount;
+            dataArea00Object[1, outputColumn] = SfcMath.GetSummary(trnCsm0100List.Select(row => row.PayinginAmount));
 
             // 月の合計
             decimal? resultSummary = SfcMath.GetSummary(viwCsm1100SumMonthlyList.Select(row => row.SumAmount));
             // 実績合計を格納
-            dataObject2[2, outputColumn] = resultSummary;
+            dataArea00Object[2, outputColumn] = resultSummary;
 
             var month = 0;
             foreach (var m in trnCsm0100List)
@@ -269,41 +269,41 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                     // strictly earlier than that month's start date. For the first month this is
                     // normally empty, so the cell holds whatever GetSummary returns for no rows.
                     budgetSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsNotLast = delegate (TrnCsm0100 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth; }).Select(row => row.BudgetAmount));     // 予算
-                    payinigninSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100IsLast = delegate (TrnCsm0100 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth; }).Select(row => row.PayinginAmount)); // 支払い
+                    payinigninSummary = SfcMath.GetSummary(trnCsm0100List.Where(trnCsm0100PayinginIsNotLast = delegate (TrnCsm0100 row) { return SfcDateTime.GetMonthStartDate(viwCsmFile.ConstructionPeriodStart, row.FiscalMonth - 1) < targetMonth; }).Select(row => row.PayinginAmount)); // 支払い
                     resultSummary2 = SfcMath.GetSummary(viwCsm1100SumMonthlyList.Where(delegate (ViwCsm1100SumMonthly row) { return row.SummaryMonth < targetMonth; }).Select(row => row.SumAmount));        // 実績
                 }
 
                 // 各月の予算を格納
-                dataObject2[0, month] = budgetSummary;
+                dataArea00Object[0, month] = budgetSummary;
                 // 各月の支払いを格納
-                dataObject2[1, month] = payinigninSummary;
+                dataArea00Object[1, month] = payinigninSummary;
                 // 各月の実績を格納
-                dataObject2[2, month] = resultSummary2;
+                dataArea00Object[2, month] = resultSummary2;
 
                 // 各月の予算を格納
-                dataObject1[0, month * 5 + 2] = budgetSummary;
+                dataArea10Object[0, month * 5 + 2] = budgetSummary;
                 // 各月の支払いを格納
-                dataObject1[1, month * 5 + 2] = payinigninSummary;
+                dataArea10Object[1, month * 5 + 2] = payinigninSummary;
                 // 各月の実績を格納
-                dataObject1[2, month * 5 + 2] = resultSummary2;
+                dataArea10Object[2, month * 5 + 2] = resultSummary2;
 
                 month += 1;
             }
 
             // 値のセット
-            sheet["DataArea00"].ArrayObject = dataObject2;
-            sheet["DataArea10"].ArrayObject = dataObject1;
+            sheet["DataArea00"].ArrayObject = dataArea00Object;
+            sheet["DataArea10"].ArrayObject = dataArea10Object;
 
             // The template supports at most 35 sub-category rows, so more than 35 sub-categories
             // would overflow this array.
-            var dataObject3 = new object[35, outputColumn * 5 + 1];
+            var dataArea11Object = new object[35, outputColumn * 5 + 1];
 
             // 積上げ表示の場合
             if (useStack)
             {
                 for (int i = 0; i < lstSubExpenseList.Count; i++)
                 {
-                    Func<LstSubExpense, bool> lstSubExpenseIsNull;
+                    Func<LstSubExpense, bool> lstSubExpenseIsSameExpense;
                     Func<TrnCsm0210, bool> trnCsm0210IsLast, trnCsm0210IsNotLast;
                     Func<ViwCsm1100SubExpenseMonthly, bool> viwCsm1100SubExpenseMonthlyIsLast, viwCsm1100SubExpenseMonthlyIsNotLast;
 
@@ -313,18 +313,18 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                     if (lstSubExpenseItem.SubExpenseID == -1)
                     {
                         // 大分類IDが-1が複数の場合
-                        if (lstSubExpenseList.Where(lstSubExpenseIsNull = delegate (LstSubExpense row) { return row.ExpenseID == lstSubExpenseItem.ExpenseID; }).Count() > 1)
+                        if (lstSubExpenseList.Where(lstSubExpenseIsSameExpense = delegate (LstSubExpense row) { return row.ExpenseID == lstSubExpenseItem.ExpenseID; }).Count() > 1)
                         {
-                            dataObject3[i, 0] = "(" + ExpenseItem.GetStrShort(lstSubExpenseItem.ExpenseID) + " 他)";
+                            dataArea11Object[i, 0] = "(" + ExpenseItem.GetStrShort(lstSubExpenseItem.ExpenseID) + " 他)";
                         }
                         else
                         {
-                            dataObject3[i, 0] = ExpenseItem.GetStr(lstSubExpenseItem.ExpenseID);
+                            dataArea11Object[i, 0] = ExpenseItem.GetStr(lstSubExpenseItem.ExpenseID);
                         }
                     }
                     else
                     {
-                        dataObject3[i, 0] = lstSubExpenseItem.SubExpenseName;
+                        dataArea11Object[i, 0] = lstSubExpenseItem.SubExpenseName;
                     }
 
                     month = 0;
@@ -356,15 +356,15 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                         // Stack rows are shifted one column right because column 0 holds the
                         // category label. Month 1 puts its budget at column 7 and its actual at
                         // column 9.
-                        dataObject3[i, month * 5 + 1 + 1] = stackBudget;
-                        dataObject3[i, month * 5 + 3 + 1] = stackResult;
+                        dataArea11Object[i, month * 5 + 1 + 1] = stackBudget;
+                        dataArea11Object[i, month * 5 + 3 + 1] = stackResult;
 
                         month += 1;
                     }
                 }
             }
             // 値のセット
-            sheet["DataArea11"].ArrayObject = dataObject3;
+            sheet["DataArea11"].ArrayObject = dataArea11Object;
         }
         #endregion
     }

@@ -13,9 +13,9 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
         public void OutputPage1150(int? fileID, DateTime? lastMonth1100, int? expenseID, int? subExpenseID,
                                    DateTime outputTime)
         {
-            int C_NON_PAGE = 6; // 表示用月数（６）
-            int C_NUM1 = 12;    // 表示用月数（１２）
-            int C_NUM2 = 24;    // 表示用月数（２４）
+            int TEM6 = 6; // 表示用月数（６）
+            int TEM12 = 12;    // 表示用月数（１２）
+            int TEM24 = 24;    // 表示用月数（２４）
 
             // ビジネスオブジェクト作成
             AppDataContext objCon = new AppDataContext();
@@ -45,25 +45,25 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // name then get a trailing " 他".
             int rowCount = subExpenseList.Count(row => row.ExpenseID == expenseID);              // 固定科目判定数
             int colCount = list0100.Count;                                                       // 予算明細数
-            int MonthIndex = 0;
+            int outputColumn = 0;
             listMonthly = Calculation.ConvertBudgetSubExpenseGroup(listMonthly, subExpenseList); // 月次リスト変換
 
             // The detail count picks the template width: up to 6 gives 6, 7 through 12 gives 12,
             // and anything above 12 gives 24, even when more than 24 details exist.
-            if (colCount <= C_NON_PAGE)
+            if (colCount <= TEM6)
             {
                 // 月数で出力Excelを判断
-                MonthIndex = C_NON_PAGE;
+                outputColumn = TEM6;
             }
-            else if (colCount <= C_NUM1)
+            else if (colCount <= TEM12)
             {
                 // 月数で出力Excelを判断
-                MonthIndex = C_NUM1;
+                outputColumn = TEM12;
             }
             else
             {
                 // 月数で出力Excelを判断
-                MonthIndex = C_NUM2;
+                outputColumn = TEM24;
             }
 
             // ■補助科目と属性の編集
@@ -94,11 +94,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // ■Excelﾌｧｲﾙ作成
             // Excel出力を行います
             SfcExcelSheet tgtSheet = null;
-            if (MonthIndex <= C_NON_PAGE)
+            if (outputColumn <= TEM6)
             {
                 tgtSheet = CreateOutputSheetByTemplate(_excel, sheetName, "ETF_1140_6");
             }
-            else if (MonthIndex <= C_NUM1)
+            else if (outputColumn <= TEM12)
             {
                 tgtSheet = CreateOutputSheetByTemplate(_excel, sheetName, "ETF_1140_12");
             }
@@ -113,11 +113,11 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // template's own format.
             switch (dateFormat)
             {
-                case 1:
+                case PrintDateFormatType.Gregoriano:
                     tgtSheet["FormatDateArea00"].Format = @"yyyy""/""mm";
                     tgtSheet["FormatDateArea01"].Format = @"yyyy""/""mm";
                     break;
-                case 2:
+                case PrintDateFormatType.Japanese:
                     tgtSheet["FormatDateArea00"].Format = @"ge"".""mm";
                     tgtSheet["FormatDateArea01"].Format = @"ge"".""mm";
                     break;
@@ -126,26 +126,26 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             }
 
             // ■表示不要な列を削除する
-            if (colCount > 0 && colCount < MonthIndex)
+            if (colCount > 0 && colCount < outputColumn)
             {
-                if (colCount <= C_NON_PAGE)
+                if (colCount <= TEM6)
                 {
                     // Each month occupies 5 columns, so with 4 details on the 6-month template (6
                     // - 4) * 5 = 10 columns are removed starting at column 16.
-                    if (colCount != C_NON_PAGE) tgtSheet.DeleteColumns(16, (C_NON_PAGE - colCount) * 5);
+                    if (colCount != TEM6) tgtSheet.DeleteColumns(16, (TEM6 - colCount) * 5);
                 }
-                else if (colCount <= C_NUM1)
+                else if (colCount <= TEM12)
                 {
                     // Same 5-columns-per-month rule for the 12-month template; the deletion start
                     // moves to column 22 because the template is wider.
-                    if (colCount != C_NUM1) tgtSheet.DeleteColumns(22, (C_NUM1 - colCount) * 5);
+                    if (colCount != TEM12) tgtSheet.DeleteColumns(22, (TEM12 - colCount) * 5);
                 }
                 else
                 {
                     // The else branch is reached only when colCount is above 12 and below
-                    // MonthIndex, so at most 24 - 13 = 11 months, or 55 columns, are removed from
+                    // outputColumn, so at most 24 - 13 = 11 months, or 55 columns, are removed from
                     // column 34.
-                    if (colCount != C_NUM2) tgtSheet.DeleteColumns(34, (C_NUM2 - colCount) * 5);
+                    if (colCount != TEM24) tgtSheet.DeleteColumns(34, (TEM24 - colCount) * 5);
                 }
             }
 
@@ -194,18 +194,18 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 constrictName2 += Calculation.GetStrintRow(rowFile.ConstructionName, 1);
             }
 
-            string monitoringMonth1 = "対象月：";
+            string reportTargetMonth = "対象月：";
             // The label stays as the bare prefix when no month is given or the date format is
             // neither 1 nor 2.
             if (lastMonth1100 != null)
             {
                 switch (dateFormat)
                 {
-                    case 1:
-                        monitoringMonth1 += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
+                    case PrintDateFormatType.Gregoriano:
+                        reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case 2:
-                        monitoringMonth1 += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月",
+                    case PrintDateFormatType.Japanese:
+                        reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月",
                                                                 SfcCultureInfo.CultureJP);
                         break;
                 }
@@ -214,38 +214,38 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             tgtSheet["TitleName"].Value = titleName;
             tgtSheet["ConstructionName00"].Value = constrictName1;
             tgtSheet["ConstructionName01"].Value = constrictName2;
-            tgtSheet["ReportTarget00"].Value = monitoringMonth1;
+            tgtSheet["ReportTarget00"].Value = reportTargetMonth;
             tgtSheet["OutputDate"].Value = outputTime;
             tgtSheet.SetFooterProperty(AppSettings.GetSysSettingsValue<string>("Print", "PrintCompanyName"),
                                        SfcExcelSheet.PageSetupAlign.Left);
 
-            object[,] ary = new object[1, MonthIndex];
-            // Sized by detail count rather than MonthIndex, so only the first colCount * 5 cells
+            object[,] header00Object = new object[1, outputColumn];
+            // Sized by detail count rather than outputColumn, so only the first colCount * 5 cells
             // carry values; each date goes at offset 2 inside its 5-column block.
-            object[,] ary2 = new object[1, colCount * 5];
+            object[,] header01Object = new object[1, colCount * 5];
             // Stops at the shorter of the template width and the detail count, so an 8-item file
             // on the 12-month template fills columns 0..7 and leaves 8..11 null.
-            for (int i = 0; i < MonthIndex && i < colCount; i++)
+            for (int i = 0; i < outputColumn && i < colCount; i++)
             {
                 DateTime? monthStart = SfcDateTime.GetMonthStartDate(rowFile.ConstructionPeriodStart, i);
-                ary[0, i] = monthStart;
-                ary2[0, i * 5 + 2] = monthStart;
+                header00Object[0, i] = monthStart;
+                header01Object[0, i * 5 + 2] = monthStart;
             }
 
-            tgtSheet["FormatDateArea00"].ArrayObject = ary;
-            tgtSheet["FormatDateArea01"].ArrayObject = ary2;
+            tgtSheet["FormatDateArea00"].ArrayObject = header00Object;
+            tgtSheet["FormatDateArea01"].ArrayObject = header01Object;
 
-            object[,] ary3 = new object[3, MonthIndex + 1];
+            object[,] dataArea00Object = new object[3, outputColumn + 1];
             // Uses 5 columns per month like the date row, and values go at offset 2 of each block
             // so they line up with the dates in FormatDateArea01.
-            object[,] ary4 = new object[3, MonthIndex * 5];
+            object[,] dataArea10Object = new object[3, outputColumn * 5];
 
             //予算列の作成
-            ary3[0, MonthIndex] = list0200.SingleOrDefault(row => row.ExpenseID == expenseID && row.SubExpenseID == subExpenseID).SubExpenseAmount;
-            ary3[1, MonthIndex] = null;
+            dataArea00Object[0, outputColumn] = list0200.SingleOrDefault(row => row.ExpenseID == expenseID && row.SubExpenseID == subExpenseID).SubExpenseAmount;
+            dataArea00Object[1, outputColumn] = null;
             // Sums the monthly actuals for the chosen item; when no sub-expense is selected, the
             // rows with SubExpenseID -1 under the expense are used instead.
-            ary3[2, MonthIndex] = SfcMath.GetSummary(listMonthly.Where(row => row.ExpenseID == expenseID && row.SubExpenseID == subExpenseID || row.ExpenseID == expenseID &&
+            dataArea00Object[2, outputColumn] = SfcMath.GetSummary(listMonthly.Where(row => row.ExpenseID == expenseID && row.SubExpenseID == subExpenseID || row.ExpenseID == expenseID &&
                                                                               (subExpenseID == null && row.SubExpenseID == -1))
                                                                 .Select(row => row.SumAmount));
 
@@ -255,21 +255,21 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 // The for-loop above and this guard use the same bound, so dates and amounts
                 // always cover the same months.
-                if (dbColumnNo >= MonthIndex || dbColumnNo >= colCount) break;
+                if (dbColumnNo >= outputColumn || dbColumnNo >= colCount) break;
 
                 //比較用の日付取得
                 DateTime? targetMonth = SfcDateTime.GetMonthStartDate(rowFile.ConstructionPeriodStart, dbColumnNo);
 
-                decimal? con1 = null;
-                decimal? con2 = null;
+                decimal? budgetSummary = null;
+                decimal? resultSummary = null;
                 // The last column takes the totals over all months; the other columns take the
                 // months before their own, as page 1140 does.
-                if (dbColumnNo == MonthIndex - 1 || dbColumnNo == colCount - 1)
+                if (dbColumnNo == outputColumn - 1 || dbColumnNo == colCount - 1)
                 {
                     // 選択科目の予算明細を集計し、準用する
-                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID)
+                    budgetSummary = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID)
                                                       .Select(row2 => row2.BudgetAmount));
-                    con2 = SfcMath.GetSummary(listMonthly.Where(row2 =>
+                    resultSummary = SfcMath.GetSummary(listMonthly.Where(row2 =>
                                                                 row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID || row2.ExpenseID == expenseID &&
                                                                 (subExpenseID == null && row2.SubExpenseID == -1) ||
                                                                 row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID ||
@@ -278,26 +278,26 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 }
                 else
                 {
-                    con1 = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID
+                    budgetSummary = SfcMath.GetSummary(list0210.Where(row2 => row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID
                                                       && SfcDateTime.GetMonthStartDate(rowFile.ConstructionPeriodStart, row2.FiscalMonth - 1) < targetMonth)
                                                       .Select(row2 => row2.BudgetAmount));
-                    con2 = SfcMath.GetSummary(listMonthly.Where(row2 => (row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID ||
+                    resultSummary = SfcMath.GetSummary(listMonthly.Where(row2 => (row2.ExpenseID == expenseID && row2.SubExpenseID == subExpenseID ||
                                               row2.ExpenseID == expenseID && (subExpenseID == null && row2.SubExpenseID == -1)) && row2.SummaryMonth < targetMonth)
                                                                             .Select(row2 => row2.SumAmount));
                 }
 
-                ary3[0, dbColumnNo] = con1;
-                ary3[1, dbColumnNo] = null;
-                ary3[2, dbColumnNo] = con2;
+                dataArea00Object[0, dbColumnNo] = budgetSummary;
+                dataArea00Object[1, dbColumnNo] = null;
+                dataArea00Object[2, dbColumnNo] = resultSummary;
 
-                ary4[0, dbColumnNo * 5 + 2] = con1;
-                ary4[1, dbColumnNo * 5 + 2] = null;
-                ary4[2, dbColumnNo * 5 + 2] = con2;
+                dataArea10Object[0, dbColumnNo * 5 + 2] = budgetSummary;
+                dataArea10Object[1, dbColumnNo * 5 + 2] = null;
+                dataArea10Object[2, dbColumnNo * 5 + 2] = resultSummary;
 
                 dbColumnNo++;
             }
-            tgtSheet["DataArea00"].ArrayObject = ary3;
-            tgtSheet["DataArea10"].ArrayObject = ary4;
+            tgtSheet["DataArea00"].ArrayObject = dataArea00Object;
+            tgtSheet["DataArea10"].ArrayObject = dataArea10Object;
             // Setting this to null leaves no data in DataArea11.
             tgtSheet["DataArea11"].ArrayObject = null;
         }

@@ -102,16 +102,16 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 sheet.SetMargin(1.5, null, 1.0, 1.0);
             }
 
-            //日付形式変更　v1.2.20
+            // 日付書式を印刷設定(PrintDateFormatType)に合わせる
             Int32 formatType = AppSettings.GetSysSettingsValue<Int32>("Print", "PrintDateFormatType");    // 1:西暦、2:和暦
             // Any value other than 1 or 2 leaves the template's date format unchanged and the
             // target-month text without a date.
             switch (formatType)
             {
-                case 1:
+                case PrintDateFormatType.Gregoriano:
                     sheet["FormatDateArea"].Format = @"yyyy""/""mm";
                     break;
-                case 2:
+                case PrintDateFormatType.Japanese:
                     sheet["FormatDateArea"].Format = @"ge"".""mm";
                     break;
             }
@@ -135,7 +135,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             // 共通情報記入
 
-            //*1_2工事名出力指定対応追加
+            // 工事名（2行に分ける場合は上段に1行目）
             String constructionName00 = "　　　　";
             String constructionName01 = "工事名：";
             // A name with no second line goes on the labelled line alone. Otherwise the first line
@@ -156,10 +156,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             {
                 switch (formatType)
                 {
-                    case 1:
+                    case PrintDateFormatType.Gregoriano:
                         targetMonthText += SfcConvert.ToString(lastMonth1100.Value, @"yyyy年MM月");
                         break;
-                    case 2:
+                    case PrintDateFormatType.Japanese:
                         targetMonthText += SfcConvert.ToString(lastMonth1100.Value, @"ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                 }

@@ -48,7 +48,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             var useSubExpense = Calculation.GetUseSubExpenseList(queryBudget);
             List<int?> expenseIDlist = useSubExpense.Select(row => row.ExpenseID).Distinct().ToList();
             int dataCount = queryPayingIn.Count;
-            int rowsCount = 0; ;
+            int monthColumnCount = 0; ;
             // Regroups the per-sub-expense monthly rows by the used sub-expense list, so the
             // per-category sums below only cover used groups.
             subExpenseMonthly = Calculation.ConvertBudgetSubExpenseGroup(subExpenseMonthly, useSubExpense);
@@ -57,15 +57,15 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // 12 columns, 18 rows give 18, and 30 rows give 24.
             if (dataCount < 12)
             {
-                rowsCount = 12;
+                monthColumnCount = 12;
             }
             else if (dataCount >= maxBudgetRowCount)
             {
-                rowsCount = maxBudgetRowCount;
+                monthColumnCount = maxBudgetRowCount;
             }
             else
             {
-                rowsCount = dataCount;
+                monthColumnCount = dataCount;
             }
 
             //シート名の加工(Processing in sheet name)
@@ -93,10 +93,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             // Japanese era.month, and any other value keeps the template's format.
             switch (printFormatDateType)
             {
-                case 1://西暦(A.Dc.)
+                case PrintDateFormatType.Gregoriano://西暦(A.Dc.)
                     xlSheetObj["FormatDateArea"].Format = "yyyy" + "\"/\"" + "mm";
                     break;
-                case 2://和暦(J.Dc.)
+                case PrintDateFormatType.Japanese://和暦(J.Dc.)
                     xlSheetObj["FormatDateArea"].Format = "ge" + "\".\"" + "mm";
                     break;
                 default: break;
@@ -115,50 +115,50 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
             }
 
             // The template is laid out for 24 month columns. The surplus columns are deleted
-            // starting at column 15. For example, with rowsCount 18, six columns are removed.
-            if (rowsCount < maxBudgetRowCount)
+            // starting at column 15. For example, with monthColumnCount 18, six columns are removed.
+            if (monthColumnCount < maxBudgetRowCount)
             {
-                xlSheetObj.DeleteColumns(15, maxBudgetRowCount - rowsCount);
+                xlSheetObj.DeleteColumns(15, maxBudgetRowCount - monthColumnCount);
             }
 
             //工事名称の取得(Get the name of the property)
-            string str1 = "　　　　";
-            string str2 = "工事名：";
+            string constructionName00 = "　　　　";
+            string constructionName01 = "工事名：";
             // A name that splits into two rows goes on two header lines. A one-row name goes
             // entirely on the second line after the label, and the first line keeps only the
             // indent.
             if (Calculation.GetStrintRow(targetFile.ConstructionName, 1) == null)
             {
-                str2 += targetFile.ConstructionName;
+                constructionName01 += targetFile.ConstructionName;
             }
             else
             {
-                str1 += Calculation.GetStrintRow(targetFile.ConstructionName, 0);
-                str2 += Calculation.GetStrintRow(targetFile.ConstructionName, 1);
+                constructionName00 += Calculation.GetStrintRow(targetFile.ConstructionName, 0);
+                constructionName01 += Calculation.GetStrintRow(targetFile.ConstructionName, 1);
             }
 
             //対象月の取得(Getting the target month)
-            string str3 = "対象月：";
+            string reportTargetMonth = "対象月：";
             // Without a target month, or with an unknown date format type, only the label is
             // printed.
             if (lastMonth1100.HasValue == true)
             {
                 switch (printFormatDateType)
                 {
-                    case 1: //西暦(A.Dc.)
-                        str3 += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
+                    case PrintDateFormatType.Gregoriano: //西暦(A.Dc.)
+                        reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "yyyy年MM月");
                         break;
-                    case 2: //和暦
-                        str3 += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
+                    case PrintDateFormatType.Japanese: //和暦
+                        reportTargetMonth += SfcConvert.ToString(lastMonth1100.Value, "ggy年MM月", SfcCultureInfo.CultureJP);
                         break;
                     default: break;
                 }
             }
 
             //工事名と対象月を出力する(Output the construction name and target month)
-            xlSheetObj["ConstructionName00"].Value = str1;
-            xlSheetObj["ConstructionName01"].Value = str2;
-            xlSheetObj["ReportTarget00"].Value = str3;
+            xlSheetObj["ConstructionName00"].Value = constructionName00;
+            xlSheetObj["ConstructionName01"].Value = constructionName01;
+            xlSheetObj["ReportTarget00"].Value = reportTargetMonth;
 
             //出力日時の挿入(Insert Output date)
             xlSheetObj["OutputDate"].Value = outputTime;
@@ -168,8 +168,8 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             // Cells past dataCount stay null, so short jobs padded to 12 columns show blank month
             // headers.
-            object[,] dateArray = new object[1, rowsCount];
-            for (int i = 0; i < rowsCount && i < dataCount; i++)
+            object[,] dateArray = new object[1, monthColumnCount];
+            for (int i = 0; i < monthColumnCount && i < dataCount; i++)
             {
                 DateTime? targetMonth = SfcDateTime.GetMonthStartDate(targetFile.ConstructionPeriodStart, i);
                 dateArray[0, i] = targetMonth;
@@ -179,16 +179,16 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             // The two rows are the monthly amount and the running total. The extra last column
             // holds the grand total in both rows.
-            object[,] sumArray = new object[2, rowsCount + 1];
+            object[,] sumArray = new object[2, monthColumnCount + 1];
             decimal? builtSum = SfcMath.GetSummary(sumMonthly.Select(row => row.SumAmount));
-            sumArray[0, rowsCount] = builtSum;
-            sumArray[1, rowsCount] = builtSum;
+            sumArray[0, monthColumnCount] = builtSum;
+            sumArray[1, monthColumnCount] = builtSum;
             decimal? builtSumAccumurate = null;
 
             int count = 0;
             foreach (var item in queryPayingIn)
             {
-                if (count >= rowsCount || count >= dataCount)
+                if (count >= monthColumnCount || count >= dataCount)
                 {
                     break;
                 }
@@ -235,7 +235,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
             xlSheetObj["SumArea"].ArrayObject = sumArray;
 
-            // Each category block has two rows with rowsCount + 3 columns. Column 0 holds the
+            // Each category block has two rows with monthColumnCount + 3 columns. Column 0 holds the
             // labels and the month values start at column 2. The final column holds the category
             // total.
             for (int p = expenseIDlist.Count - 1; p >= 0; p--)
@@ -245,21 +245,21 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
 
                 int expenseID = expenseIDlist[p].Value;
 
-                object[,] builtByExpenseArray = new object[2, rowsCount + 3];
+                object[,] builtByExpenseArray = new object[2, monthColumnCount + 3];
 
                 var expenseSum = subExpenseMonthly.Where(row => row.ExpenseID == expenseID).Select(row => row.SumAmount);
                 decimal? builtByExpenseSum = SfcMath.GetSummary(expenseSum);
 
                 builtByExpenseArray[0, 0] = ExpenseItem.GetStr(expenseID);
                 builtByExpenseArray[1, 0] = "累計" + "　";
-                builtByExpenseArray[0, rowsCount + 2] = builtByExpenseSum;
-                builtByExpenseArray[1, rowsCount + 2] = builtByExpenseSum;
+                builtByExpenseArray[0, monthColumnCount + 2] = builtByExpenseSum;
+                builtByExpenseArray[1, monthColumnCount + 2] = builtByExpenseSum;
 
                 int printCount = 0;
                 decimal? builtByExpenseSumAccumurate = null;
                 foreach (var item in queryPayingIn)
                 {
-                    // Unlike the overall loop, this one stops only at 24 and not at rowsCount.
+                    // Unlike the overall loop, this one stops only at 24 and not at monthColumnCount.
                     // With fewer than 12 months, queryPayingIn has dataCount entries, so the index
                     // stays inside the array.
                     if (printCount >= maxBudgetRowCount)

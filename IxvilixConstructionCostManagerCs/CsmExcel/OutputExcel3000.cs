@@ -220,10 +220,10 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
         /// </summary>
         /// <param name="multiLineText">複数行テキスト</param>
         /// <param name="excelSheet">Excelシート</param>
-        /// <param name="x">開始セルのX位置</param>
-        /// <param name="y">開始セルのY位置</param>
+        /// <param name="row">開始セルの行位置</param>
+        /// <param name="col">開始セルの列位置</param>
         /// <param name="maxLineCount">最大行数</param>
-        private void SetMultiLineTextToExcel(string multiLineText, SfcExcelSheet excelSheet, int x, int y, int maxLineCount)
+        private void SetMultiLineTextToExcel(string multiLineText, SfcExcelSheet excelSheet, int row, int col, int maxLineCount)
         {
             // A null text yields no lines, so every one of the maxLineCount cells is cleared to
             // null.
@@ -240,7 +240,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
                 if (i < lines.Length)
                     cellValue = lines[i];
 
-                excelSheet[x, y + i].Value = cellValue;
+                excelSheet[row, col + i].Value = cellValue;
             }
         }
 
