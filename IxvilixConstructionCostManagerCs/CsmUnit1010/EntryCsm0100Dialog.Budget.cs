@@ -290,7 +290,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			{
 				// A default margin is filled in only for register type 2 and only when the cell is
 				// still empty, so a margin already entered is never replaced.
-				if ((int?)cboRegisterType.Value == 2)
+				if ((int?)cboRegisterType.Value == RegisterTypeItem.Margin)
 				{
 					decimal? defaultMargin = AppSettings.GetSysSettingsValue<decimal?>("DefaultValue", "DefaultGrossMargin");
 					sheBudget.Cells[0, target].Value = defaultMargin;
@@ -304,35 +304,35 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 		public void SetBudgetAmountFormat()
 		{
 			bool isBefore = this.IsUseBeforeBudget();
-			bool so1 = true;
-			bool so2 = true;
-			bool so3 = true;
+			bool budgetMatchesTotals = true;
+			bool monthlyTotalMatches = true;
+			bool expenseTotalMatches = true;
 			Calculation.Budget budget = this.GetUseBudget(isBefore);
 			// The footer sums are read as strings, and an empty sum skips its comparison and
 			// leaves that total uncoloured.
-			string sum1 = (string)this.sheMonthly.ColumnFooters[1, 0].Value;
-			string sum2 = (string)this.sheExpense.ColumnFooters[2, 0].Value;
-			if (string.IsNullOrEmpty(sum1) == false && budget.BudgetAmount != null)
+			string monthlyTotalText = (string)this.sheMonthly.ColumnFooters[1, 0].Value;
+			string expenseTotalText = (string)this.sheExpense.ColumnFooters[2, 0].Value;
+			if (string.IsNullOrEmpty(monthlyTotalText) == false && budget.BudgetAmount != null)
 			{
-				// So1 marks the budget cell that is in use, and it turns red if either footer
-				// total differs from the budget. So2 and so3 mark which footer is the one that
-				// disagrees.
-				if (budget.BudgetAmount != SfcConvert.ToDecimal(sum1) || budget.BudgetAmount == null)
+				// budgetMatchesTotals marks the budget cell that is in use, and it turns red if either
+				// footer total differs from the budget. monthlyTotalMatches and expenseTotalMatches
+				// mark which footer is the one that disagrees.
+				if (budget.BudgetAmount != SfcConvert.ToDecimal(monthlyTotalText) || budget.BudgetAmount == null)
 				{
-					so1 = false;
-					so2 = false;
+					budgetMatchesTotals = false;
+					monthlyTotalMatches = false;
 				}
 			}
 			// The expense total is checked only when the register type is not 2, including when no
 			// type is selected.
-			if (((int?)cboRegisterType.Value != 2 || cboRegisterType.Value == null) && string.IsNullOrEmpty(sum2) == false)
+			if (((int?)cboRegisterType.Value != RegisterTypeItem.Margin || cboRegisterType.Value == null) && string.IsNullOrEmpty(expenseTotalText) == false)
 			{
 				if (budget.BudgetAmount != null)
 				{
-					if (budget.BudgetAmount != SfcConvert.ToDecimal(sum2) || budget.BudgetAmount == null)
+					if (budget.BudgetAmount != SfcConvert.ToDecimal(expenseTotalText) || budget.BudgetAmount == null)
 					{
-						so1 = false;
-						so3 = false;
+						budgetMatchesTotals = false;
+						expenseTotalMatches = false;
 					}
 				}
 			}
@@ -341,15 +341,15 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			if (isBefore)
 			{
 				sheBudget.Cells[0, "BudgetAmount"].ForeColor = SystemColors.ControlText;
-				sheBudget.Cells[0, "BeforeBudgetAmount"].ForeColor = so1 ? SystemColors.ControlText : Color.Red;
+				sheBudget.Cells[0, "BeforeBudgetAmount"].ForeColor = budgetMatchesTotals ? SystemColors.ControlText : Color.Red;
 			}
 			else
 			{
-				sheBudget.Cells[0, "BudgetAmount"].ForeColor = so1 ? SystemColors.ControlText : Color.Red;
+				sheBudget.Cells[0, "BudgetAmount"].ForeColor = budgetMatchesTotals ? SystemColors.ControlText : Color.Red;
 				sheBudget.Cells[0, "BeforeBudgetAmount"].ForeColor = SystemColors.ControlText;
 			}
-			this.sheMonthly.ColumnFooters[1, 0].ForeColor = so2 ? SystemColors.ControlText : Color.Red;
-			this.sheExpense.ColumnFooters[2, 0].ForeColor = so3 ? SystemColors.ControlText : Color.Red;
+			this.sheMonthly.ColumnFooters[1, 0].ForeColor = monthlyTotalMatches ? SystemColors.ControlText : Color.Red;
+			this.sheExpense.ColumnFooters[2, 0].ForeColor = expenseTotalMatches ? SystemColors.ControlText : Color.Red;
 		}
 
 		#endregion
@@ -369,7 +369,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 				Calculation.Budget budget = this.GetUseBudget(isBefore);
 				// Register type 1 derives the margin from the amounts; any other value, including
 				// none, derives the budget amount from the margin.
-				if ((int?)this.cboRegisterType.Value == 1)
+				if ((int?)this.cboRegisterType.Value == RegisterTypeItem.Amount)
 				{
 					Calculation.CalcGrossMarginFromAmount(budget);
 				}

@@ -34,7 +34,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // rows that were already filled keep their old Result value.
             for (int i = 0, n = this.sheMonthly.MaxMRows; i < n; i++)
             {
-                DateTime? edt;                                                  //月編集用の日付(月始、月末の組)
+                DateTime? monthStartDate;                                       //月編集用の日付(月始、月末の組)
 
                 //実工期指定なしなら計上月毎の金額をクリアして終了
                 if (!stdDate.HasValue)
@@ -46,9 +46,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 // Row i stands for the i-th month after the start month. For example, with a start
                 // of 2024-11-15, row 0 is November, row 2 is January of the next year, and row 2's
                 // endDate is January 31.
-                edt = new DateTime?(stdDate.Value.AddMonths(i));
+                monthStartDate = new DateTime?(stdDate.Value.AddMonths(i));
 
-                DateTime? endDate   = SfcDateTime.GetMonthEndDate(edt);
+                DateTime? endDate   = SfcDateTime.GetMonthEndDate(monthStartDate);
 
                 //実工期の月数が1ヶ月の場合は、算出なし
                 if (n == 1) continue;
@@ -69,13 +69,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                     // The last row has no upper bound, so amounts after the final month are
                     // counted in the last row. Each amount then falls into exactly one row.
                     this.sheMonthly.Cells[i, "Result"].Value =
-                        Calculation.GetResultAmount(this._trnCsm1100List, edt, null);
+                        Calculation.GetResultAmount(this._trnCsm1100List, monthStartDate, null);
                     continue;
                 }
 
                 //当月1日～当月末日で算出
                 this.sheMonthly.Cells[i, "Result"].Value =
-                    Calculation.GetResultAmount(this._trnCsm1100List, edt, endDate);
+                    Calculation.GetResultAmount(this._trnCsm1100List, monthStartDate, endDate);
             }
         }
 
@@ -164,16 +164,14 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
             this.sheExpense.ColumnFooters[2, 0].Caption = SfcString.AdjustNumber(totalBudgetAmt, "#,###,###,##0");
 
-            //高速化対応
             //月別の仕訳額の集計＆予算額の再設定
             for (var i = 0; i < this.sheMonthly.MaxMRows; i++)
             {
-                //高速化対応
                 //実行金額仕訳の最終月を超えた月は集計しない
                 if (!(i < this._maxBudgetMonthly))
                 {
                     //月別の仕訳額の予算額の再設定
-                    if ((int?)this.cboRegisterType.Value == 1)
+                    if ((int?)this.cboRegisterType.Value == RegisterTypeItem.Amount)
                     {
                         this.sheMonthly.Cells[i, "BudgetAmount"].Value = null;
                     }
@@ -201,7 +199,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 this.sheExpense.ColumnFooters[5 + i, 0].Caption = SfcString.AdjustNumber(totalResultAmt, "#,###,###,##0");
 
                 //月別の仕訳額の予算額の再設定
-                if ((int?)this.cboRegisterType.Value == 1 && i < this.sheMonthly.MaxMRows)
+                if ((int?)this.cboRegisterType.Value == RegisterTypeItem.Amount && i < this.sheMonthly.MaxMRows)
                 {
                     this.sheMonthly.Cells[i, "BudgetAmount"].Value = totalResultAmt;
                 }
@@ -214,12 +212,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             {
                 decimal? resultAmt = null;
 
-                //高速化対応
                 //月別の仕訳額の集計(実行金額仕訳の最終月まで)
-                for (var ibase = 0; ibase < this._maxBudgetMonthly; ibase++)
+                for (var monthIndex = 0; monthIndex < this._maxBudgetMonthly; monthIndex++)
                 {
                     //sheetの行index(取得専用の0～23)を出力のための1～24に変換
-                    string index = SfcConvert.ToString(ibase + 1, "00");
+                    string index = SfcConvert.ToString(monthIndex + 1, "00");
 
                     decimal? amt = (decimal?)this.sheExpense.Cells[i, "BudgetAmount_" + index].Value;
 
@@ -368,15 +365,12 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
                     if (stdStartDate <= stdEndDate)
                     {
-                        DateTime? stdDate1 = SfcDateTime.GetMonthStartDate(this.dteConstructionPeriodStart.Value);
-                        DateTime? stdDate2 = SfcDateTime.GetMonthStartDate(this.dteConstructionPeriodEnd.Value);
-
-                        int minuendMonth    = stdDate2.Value.Month - stdDate1.Value.Month;
-                        int minuendYear     = stdDate2.Value.Year  - stdDate1.Value.Year;
+                        int monthDiff    = stdEndDate.Value.Month - stdStartDate.Value.Month;
+                        int yearDiff     = stdEndDate.Value.Year  - stdStartDate.Value.Year;
 
                         // Counts calendar months inclusively and ignores the day. For example,
                         // 2024-11-20 to 2025-02-03 gives (1 * 12) + (2 - 11) + 1 = 4.
-                        countResult = (minuendYear * 12) + minuendMonth + 1;
+                        countResult = (yearDiff * 12) + monthDiff + 1;
                     }
                 }
             }

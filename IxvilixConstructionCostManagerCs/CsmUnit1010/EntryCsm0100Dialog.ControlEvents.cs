@@ -87,11 +87,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 				// 表示対象
 				switch ((int?)this.cboRegisterType.Value)
 				{
-					case 2:
+					case RegisterTypeItem.Margin:
 						// 追加口 概算ビューで登録した場合
 						this.rdoViewType.Value = 1;
 						break;
-					case 1:
+					case RegisterTypeItem.Amount:
 						// 概算口 実行ビューで登録した場合
 						this.rdoViewType.Value = 2;
 						break;
@@ -141,7 +141,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 				// 概算→追加の場合は、アクティブセルによって利益率をに設定
 				switch ((int?)this.cboRegisterType.Value)
 				{
-					case 2:
+					case RegisterTypeItem.Margin:
 						if (this.sheBudget.ActiveCellKey == "ContractAmount")
 						{
 							// 概算口はFalse
@@ -160,7 +160,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 				this.CalcBudget();
 				switch ((int?)this.cboRegisterType.Value)
 				{
-					case 2:
+					case RegisterTypeItem.Margin:
 						// 追加口 かつ 概算ビュー 場合
 						if (this.IsBlankMonthlyBudget())
 						{
@@ -247,7 +247,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 					this.SelectNextControl(this.ActiveControl, false, true, true, true);
 					e.Cancel = true;
 				}
-				else if ((int?)this.cboRegisterType.Value == 1)
+				else if ((int?)this.cboRegisterType.Value == RegisterTypeItem.Amount)
 				{
 					// 概算口 かつ 実行ビューの時は、前回予算金額と予算金額のみ移動できる
 					if (e.MoveStatus == MoveStatus.Next && sheet.ActiveCellKey == "BudgetAmount")
@@ -266,7 +266,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 						e.Cancel = true;
 					}
 				}
-				else if ((int?)this.cboRegisterType.Value == 2)
+				else if ((int?)this.cboRegisterType.Value == RegisterTypeItem.Margin)
 				{
 					// 追加口 かつ 概算ビューの時は、追加前の列へ移動できる
 					if (e.MoveStatus == MoveStatus.Next && sheet.ActiveCellKey == "ContractAmount")
@@ -352,10 +352,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 										switch (sheet.ActiveCell.Key)
 										{
 											case "SubExpenseAmount":
-												//先にd=...していたためインデックスは進んでいたので値代入の
-												//値を1で相対参照にしていたが [2:データNo][0:空セル*2]
-												//先にアクティブセルにて値代入に切り替えにて進まず
-												//よって相対参照で +2
+												//SubExpenseAmount からは 2 列先へ移る
 												c = c + 2;
 												break;
 											default:
@@ -390,15 +387,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 								}
 								else if (sender == this.sheExpense)
 								{
-									var y = GetConstructionMonthCount();
+									var monthCount = GetConstructionMonthCount();
 									switch (sheet.ActiveCell.Key)
 									{
 										case "SubExpenseAmount":
-											//先にd=...していたためインデックスは進んでいたので値代入の
-											//値を1で相対参照にしていたが [2:データNo][0:空セル*2]
-											//先にアクティブセルにて値代入に切り替えにて進まず
-											//よって相対参照で +2
-											c = 2 + 1 + y;//データNo:2 + 先頭0列分：1 + n列;
+											c = 2 + 1 + monthCount;//データNo:2 + 先頭0列分：1 + n列;
 											// Jumps to the last month column, counted as 2 data
 											// columns plus 1 leading column plus the month count.
 											// For example, 6 months gives column 9.
@@ -445,7 +438,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			{
 				switch ((int?)this.cboRegisterType.Value)
 				{
-					case 2:
+					case RegisterTypeItem.Margin:
 						// 追加口 概算ビュー
 						// 前回契約金額から
 						this.sheBudget.ActiveCellKey = this.GetFirstCellKey(this.sheBudget);
@@ -459,7 +452,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 			{
 				switch ((int?)this.cboRegisterType.Value)
 				{
-					case 1:
+					case RegisterTypeItem.Amount:
 						// 概算口 概算ビュー
 						// 前回予算金額から
 						this.sheBudget.ActiveCellKey = "BeforeBudgetAmount";
@@ -473,13 +466,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 		/// <summary>
 		/// 最初のセル<br />
 		/// </summary>
-		/// <param name="sender">Object型</param>
-		private string GetFirstCellKey(object sender)
+		/// <param name="sheet">Object型</param>
+		private string GetFirstCellKey(object sheet)
 		{
 			// Returns null for any sheet other than the budget sheet. ActiveCellKey comparisons
 			// then never match for those sheets.
 			string key = null;
-			if (sender == this.sheBudget)
+			if (sheet == this.sheBudget)
 			{
 				key = "ContractAmount";
 			}
@@ -489,11 +482,11 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 		/// <summary>
 		/// 最後のセル<br />
 		/// </summary>
-		/// <param name="sender">Object型</param>
-		private string GetLastCellKey(object sender)
+		/// <param name="sheet">Object型</param>
+		private string GetLastCellKey(object sheet)
 		{
 			string key = null;
-			if (sender == this.sheBudget)
+			if (sheet == this.sheBudget)
 			{
 				key = "BeforeGrossMargin";
 			}

@@ -62,9 +62,9 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
             // Every control in this list follows the mode; only delete mode disables them, and a
             // mode not in the switch also leaves them disabled.
-            foreach (Control row in this._enabledControles)
+            foreach (Control control in this._enabledControles)
             {
-                row.Enabled = screenEnabled;
+                control.Enabled = screenEnabled;
             }
 
             // The footers are not among the listed controls, so they are greyed out one by one;
@@ -111,7 +111,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
         {
             // Entry type 1 makes the budget amount the input and the gross margin read-only; type
             // 2 reverses this, and the monthly budget column becomes editable.
-            if ((Int32?)this.cboRegisterType.Value == 1)
+            if ((Int32?)this.cboRegisterType.Value == RegisterTypeItem.Amount)
             {
                 this.rdoViewType.Enabled = true;
                 this.sheBudget.Cells[0, "BudgetAmount"].BackColor = SystemColors.Window;
@@ -137,7 +137,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                     this.btnResetSubExpense.Enabled = true;
                 }
             }
-            else if ((Int32?)this.cboRegisterType.Value == 2)
+            else if ((Int32?)this.cboRegisterType.Value == RegisterTypeItem.Margin)
             {
                 this.rdoViewType.Enabled = false;
                 // Type 2 forces the monthly view and locks the selector, so the expense view

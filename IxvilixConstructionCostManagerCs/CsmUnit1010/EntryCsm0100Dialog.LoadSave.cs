@@ -180,7 +180,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             cboRegisterType.Value = _trnCsmFile.RegisterType;
 
             // 表示種別
-            if (_fileHandleMode == FileHandleMode.New && (_trnCsmFile.RegisterType == 1))
+            if (_fileHandleMode == FileHandleMode.New && (_trnCsmFile.RegisterType == RegisterTypeItem.Amount))
             {
                 rdoViewType.Value = 2; // 粗利
             }

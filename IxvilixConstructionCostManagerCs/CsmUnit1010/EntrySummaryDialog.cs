@@ -131,7 +131,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             var dataContext = new AppDataContext();
             
             MstSummary mstSummary = null;
-            int? newID = null; // 新規ID用
+            int? summaryID = null; // 編集・削除時の細目ID
             if (this._masterHandleMode == MasterHandleMode.New) //「新規作成」モード
             {
                 mstSummary = QueryMstSummary.New(null);
@@ -141,15 +141,15 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 // Edit, copy and delete reload the record by its ID, so the fields show the stored
                 // values rather than the caller's object.
                 mstSummary = QueryMstSummary.Single(this._targetMaster.Value.SummaryID, dataContext);
-                // Copy mode keeps newID null, so the hidden code field stays blank and SaveScreen
+                // Copy mode keeps summaryID null, so the hidden code field stays blank and SaveScreen
                 // assigns a fresh ID instead of reusing the source's.
                 if (this._masterHandleMode != MasterHandleMode.Copy) //「複写新規」モード以外
                 {
-                    newID = mstSummary.SummaryID;
+                    summaryID = mstSummary.SummaryID;
                 }
             }
 
-            this.numSummaryID.Value = newID;
+            this.numSummaryID.Value = summaryID;
 
             this.txtSummaryName.Value = mstSummary.SummaryName;
             this.cboUnitName.Value = mstSummary.UnitName; //Combo Box
@@ -289,8 +289,8 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             // closes without saving; Cancel keeps the dialog open.
             if (this.DialogResult == DialogResult.Cancel && this.ControlsModified)
             {
-                var res1 = SfcMessageBox.Show("内容が変更されています。保存しますか？", SfcMessageBoxStyle.YesNoCancel);
-                switch (res1)
+                var result = SfcMessageBox.Show("内容が変更されています。保存しますか？", SfcMessageBoxStyle.YesNoCancel);
+                switch (result)
                 {
                     case DialogResult.Yes:
                         this.DialogResult = DialogResult.OK;

@@ -186,29 +186,29 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
         {
             SfcForm frm = null;
 
-            var send = new SfcCapsular<MstSummary>();
+            var capSummary = new SfcCapsular<MstSummary>();
             // Copy, edit and delete hand the active item to the entry dialog; New sends an empty
             // capsule for the dialog to fill.
             if (sender == this.btnMasterCopy || sender == this.btnMasterEdit || sender == this.btnMasterDelete)
             {
-                send.Value = this._masterList[this.sheMasterList.ActiveMRowIndex];
+                capSummary.Value = this._masterList[this.sheMasterList.ActiveMRowIndex];
             }
 
             if (sender == this.btnMasterNew)
             {
-                frm = new EntrySummaryDialog(MasterHandleMode.New, send);
+                frm = new EntrySummaryDialog(MasterHandleMode.New, capSummary);
             }
             if (sender == this.btnMasterCopy)
             {
-                frm = new EntrySummaryDialog(MasterHandleMode.Copy, send);
+                frm = new EntrySummaryDialog(MasterHandleMode.Copy, capSummary);
             }
             if (sender == this.btnMasterEdit)
             {
-                frm = new EntrySummaryDialog(MasterHandleMode.Edit, send);
+                frm = new EntrySummaryDialog(MasterHandleMode.Edit, capSummary);
             }
             if (sender == this.btnMasterDelete)
             {
-                frm = new EntrySummaryDialog(MasterHandleMode.Delete, send);
+                frm = new EntrySummaryDialog(MasterHandleMode.Delete, capSummary);
             }
 
             var result = DialogResult.None;
@@ -225,20 +225,20 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                 {
                     // A new or copied item is appended at the end and selected, whatever the sort
                     // order. The list is only re-sorted on the next search.
-                    this._masterList.Add(send.Value);
+                    this._masterList.Add(capSummary.Value);
                     this.sheMasterList.MaxMRows = this._masterList.Count;
                     this.sheMasterList.ActiveMRowIndex = this._masterList.Count - 1;
                 }
                 if (sender == this.btnMasterEdit)
                 {
                     // The row count is unchanged, so the sheet is only redrawn.
-                    this._masterList[this.sheMasterList.ActiveMRowIndex] = send.Value;
+                    this._masterList[this.sheMasterList.ActiveMRowIndex] = capSummary.Value;
                     this.sheMasterList.Refresh();
                 }
                 if (sender == this.btnMasterDelete)
                 {
                     // The sheet is shrunk after removal to keep row count equal to the list.
-                    this._masterList.Remove(send.Value);
+                    this._masterList.Remove(capSummary.Value);
                     this.sheMasterList.MaxMRows = this._masterList.Count;
                 }
 

@@ -101,7 +101,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
             // Rows stay at the unchecked value Form_Load sets, so no ledger sheets are written for
             // this register type.
-            if (_targetFile.RegisterType == 2)
+            if (_targetFile.RegisterType == RegisterTypeItem.Margin)
             {
                 this.sheExpenseList.Enabled = false;
             }
@@ -187,18 +187,18 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
             this.dteTargetMonth.Value = null;
             
             // 帳票リスト
-            this.shePageList.Cells[0, "1110"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1120"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1130"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1140"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1150"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1160"].Value = (Int32)1;
-            this.shePageList.Cells[0, "1170"].Value = (Int32)1;
+            this.shePageList.Cells[0, "1110"].Value = 1;
+            this.shePageList.Cells[0, "1120"].Value = 1;
+            this.shePageList.Cells[0, "1130"].Value = 1;
+            this.shePageList.Cells[0, "1140"].Value = 1;
+            this.shePageList.Cells[0, "1150"].Value = 1;
+            this.shePageList.Cells[0, "1160"].Value = 1;
+            this.shePageList.Cells[0, "1170"].Value = 1;
 
             for (int i = 0; i < sheExpenseList.MaxMRows; i++)
             {
                 // Ledger rows start unchecked while every summary page starts checked.
-                this.sheExpenseList.Cells[i, "Checked"].Value = (Int32)0;
+                this.sheExpenseList.Cells[i, "Checked"].Value = 0;
             }
 
             // フォルダとファイル名

@@ -575,8 +575,7 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
                     this.SearchResult.AddRange(this.GetSelectionItems());
                     // Copied to the property only after validation passes, so the caller reads it
                     // together with SearchResult.
-                    bool b = this.chkCopyWithSupplier.Value == 1;
-                    this.IsCopyWithSupplier = b;
+                    this.IsCopyWithSupplier = this.chkCopyWithSupplier.Value == 1;
                 } else {
                     // Keeps the dialog open so the user can narrow the selection after the error
                     // message.
