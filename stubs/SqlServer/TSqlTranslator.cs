@@ -268,16 +268,16 @@ namespace SqlServerStandIn
             return name == "CONVERT" || name == "DATEADD" || name == "DAY" || name == "SERVERPROPERTY";
         }
 
-        private static string CallFunction(string name, List<string> a)
+        private static string CallFunction(string name, List<string> arguments)
         {
             switch (name)
             {
                 case "CONVERT":
-                    return "CAST(" + a[1] + " AS " + a[0] + ")";
+                    return "CAST(" + arguments[1] + " AS " + arguments[0] + ")";
                 case "DATEADD":
-                    return "(" + a[2] + " + (" + a[1] + ") * INTERVAL '1 " + a[0] + "')";
+                    return "(" + arguments[2] + " + (" + arguments[1] + ") * INTERVAL '1 " + arguments[0] + "')";
                 case "DAY":
-                    return "CAST(EXTRACT(DAY FROM " + a[0] + ") AS integer)";
+                    return "CAST(EXTRACT(DAY FROM " + arguments[0] + ") AS integer)";
                 default:
                     // SERVERPROPERTY('ProductVersion')
                     return "current_setting('server_version')";

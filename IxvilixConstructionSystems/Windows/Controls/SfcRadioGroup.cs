@@ -172,8 +172,8 @@ namespace Ixvilix.Construction.Windows.Controls
                 button.Appearance = _appearance;
                 button.TextAlign = _textAlign;
                 button.Visible = _items[i].Visible;
-                Size text = TextRenderer.MeasureText(button.Text, this.Font);
-                button.Size = _itemAutoSize ? new Size(text.Width + 30, text.Height + 4) : _itemSize;
+                Size textSize = TextRenderer.MeasureText(button.Text, this.Font);
+                button.Size = _itemAutoSize ? new Size(textSize.Width + 30, textSize.Height + 4) : _itemSize;
                 button.Location = new Point(left, (this.ClientSize.Height - button.Height) / 2);
                 if (_items[i].Visible)
                 {

@@ -53,18 +53,18 @@ namespace GrapeCity.Win.ElTabelle
                 {
                     continue;
                 }
-                var f = line.Split('|');
-                if (f.Length < 4)
+                var fields = line.Split('|');
+                if (fields.Length < 4)
                 {
                     throw new FormatException("TemplateData: " + line);
                 }
                 data.Columns.Add(new TemplateColumn
                 {
-                    Key = f[0],
-                    Caption = f[1],
-                    Width = int.Parse(f[2], CultureInfo.InvariantCulture),
-                    CellType = (CellType)Enum.Parse(typeof(CellType), f[3], true),
-                    Format = f.Length > 4 ? f[4] : null,
+                    Key = fields[0],
+                    Caption = fields[1],
+                    Width = int.Parse(fields[2], CultureInfo.InvariantCulture),
+                    CellType = (CellType)Enum.Parse(typeof(CellType), fields[3], true),
+                    Format = fields.Length > 4 ? fields[4] : null,
                 });
             }
             return data;

@@ -41,16 +41,16 @@ namespace CostManager.Tests.Controls
             code.Value = "12";
             Assert.Equal(12, code.Value);
 
-            SfcComboBox command = new SfcComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            command.Items.AddRange(new[]
+            SfcComboBox dateFormatType = new SfcComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            dateFormatType.Items.AddRange(new[]
             {
                 new ComboItem(0, null, "西暦", null, "1", System.Drawing.Color.Transparent, true, System.Drawing.Color.Empty, null, true),
                 new ComboItem(0, null, "和暦", null, "2", System.Drawing.Color.Transparent, true, System.Drawing.Color.Empty, null, true),
             });
-            command.InitializeComboItems<int>();
-            command.Value = 2;
-            Assert.Equal("和暦", command.Text);
-            Assert.Equal(2, command.Value);
+            dateFormatType.InitializeComboItems<int>();
+            dateFormatType.Value = 2;
+            Assert.Equal("和暦", dateFormatType.Text);
+            Assert.Equal(2, dateFormatType.Value);
         }
 
         [Fact]

@@ -149,8 +149,8 @@ namespace CostManager.Tests.Ledger
                 foreach (var cell in new[] { "0:SubExpenseAmount:500000", "0:BudgetAmount_01:100000", "0:BudgetAmount_02:200000", "0:BudgetAmount_03:200000",
                                              "1:SubExpenseAmount:300000", "1:BudgetAmount_01:100000", "1:BudgetAmount_02:100000", "1:BudgetAmount_03:100000" })
                 {
-                    string[] p = cell.Split(':');
-                    TypeCell(expense, int.Parse(p[0]), p[1], p[2]);
+                    string[] parts = cell.Split(':');
+                    TypeCell(expense, int.Parse(parts[0]), parts[1], parts[2]);
                 }
                 Assert.Equal(62.5m, (decimal?)expense.Cells[0, "SubExpenseRate"].Value);
                 Assert.Equal("800,000", (string)expense.ColumnFooters[2, 0].Value);
