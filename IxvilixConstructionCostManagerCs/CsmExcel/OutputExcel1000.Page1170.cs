@@ -390,7 +390,7 @@ namespace Ixvilix.Construction.CostManager.CsmExcel
         /// <returns>出力データシートのSfcExcelSheetオブジェクト(SfcExcelSheet object of output data sheet)</returns>
         private SfcExcelSheet CreateOutputSheetByTemplate(SfcExcelIO xlFile, string outputSheetName, string templateSheetName)
         {
-            // sheetTemplate is fetched, but the copy call is given only the output name.
+            // Fetching sheetTemplate selects it, and CopySheet copies the selected sheet under the output name.
             SfcExcelSheet sheetTemplate = xlFile[templateSheetName];
             xlFile.CopySheet(outputSheetName);
             SfcExcelSheet xlSheetObj = xlFile[outputSheetName];

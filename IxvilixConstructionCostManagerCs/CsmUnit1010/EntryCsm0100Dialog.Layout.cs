@@ -217,13 +217,13 @@ namespace Ixvilix.Construction.CostManager.CsmUnit1010
 
                         this.sheMonthly.Cells[masterRow, "StackBudget"].Value = null;
 
-                        this.sheMonthly.Cells[masterRow, "BudgetAmount"].Value = null;
+                        this.sheMonthly.Cells[masterRow, "PayinginAmount"].Value = null;
 
-                        this.sheMonthly.Cells[masterRow, "StackBudget"].Value = null;
+                        this.sheMonthly.Cells[masterRow, "StackPayingin"].Value = null;
 
-                        this.sheMonthly.Cells[masterRow, "BudgetAmount"].Value = null;
+                        this.sheMonthly.Cells[masterRow, "Result"].Value = null;
 
-                        this.sheMonthly.Cells[masterRow, "StackBudget"].Value = null;
+                        this.sheMonthly.Cells[masterRow, "StackResult"].Value = null;
 
                         // Month columns on the expense sheet are named with a two-digit, one-based
                         // suffix: row 0 maps to "BudgetAmount_01", row 11 to "BudgetAmount_12".
